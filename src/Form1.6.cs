@@ -1,0 +1,1032 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Security.Cryptography;
+using MarketplaceWebServiceProducts;
+using MarketplaceWebServiceProducts.Model;
+using MarketplaceWebServiceProducts.Samples;
+
+using System.Threading;
+using HtmlAgilityPack;
+
+namespace Amazon1
+{
+    /// <summary>
+    /// メイン機能定義
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        ///メイン
+        /// </summary>
+        private void mainSearch()
+        {
+            appId = Properties.Settings.Default.ApplicationId;
+            filename = Properties.Settings.Default.FileName;
+            outfilename = Properties.Settings.Default.OutFileName;
+            hanteiSa1 = Properties.Settings.Default.Sa1;
+            hanteiSa2 = Properties.Settings.Default.Sa2;
+            discountrate1 = Properties.Settings.Default.Discount1;
+            discountrate2 = Properties.Settings.Default.Discount2;
+            minus = Properties.Settings.Default.Minus;
+            compactDBFlg = Properties.Settings.Default.CompactDBFlg;
+            try
+            {
+
+                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+                sw.Start();
+                labelTime.Text = "";
+                compSearchFlg = false;
+
+                //データベースとの接続
+                OleDbConnection OleDbCon = new OleDbConnection();
+                Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + todayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+                OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
+                OleDbCon.Open();
+
+                // Rows from an earlier run are cleared before this run writes its results.
+                deleteBatchSearch(OleDbCon);
+
+                minus = Properties.Settings.Default.Minus;
+                // Thresholds that are not numeric or are negative fall back to "50" so later
+                // double.Parse calls on them cannot throw.
+                if (IsNumeric(hanteiSa1) == false || double.Parse(hanteiSa1) < 0) hanteiSa1 = "50";
+                 if (IsNumeric(hanteiSa2) == false || double.Parse(hanteiSa2) < 0) hanteiSa2 = "50";
+
+                string readLine;//入力ファイル読み込みのためのバッファ
+                // Each batch holds at most ten rows because the product API calls below are sent
+                // ten items at a time. The three columns are the code (column 11), column 2 and
+                // column 8, the condition code used to choose the offer condition.
+                string[,] kensakuList = new string[10, 3];//APIに投げるASINとその商品名を格納
+                string[] kakak = new string[10];//各ASIN毎の提案価格
+                // kekka rows line up with kensakuList rows by batch slot index; productAPI and
+                // DisplayResponse both depend on that index pairing.
+                string[,] kekka = new string[10, 16];
+                string[,] kekkaTxt = new string[10, 16];
+                string[] kekkaTxtSet = new string[71];
+                string[] kekkaTxtSet2 = new string[71];
+                string[,] kekkaCsv = new string[10, 57];
+                int cnt = 0;//今回投げる件数
+                int cntc = 0;
+                bool yomifinish = false;
+                int cnt2 = 0;//全行数
+                int cnt3 = 0;//処理済み件数
+
+                #region ファイルが存在しないとき
+                if (filename == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("環境設定画面より入力ファイル(出品商品リスト)を設定してください");
+                    return;
+                }
+                if (outfilename == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("出力ファイルが指定されていないため、うれまっせで作成しました。EXEが格納されているディレクトリに「Output.txt」を作成しました。");
+                    // The run only creates the output file and saves its path; the user has to
+                    // press start again before any prices are checked.
+                    System.IO.File.Create(filePath + fileNameOutput).Close();
+                    Properties.Settings.Default.OutFileName = filePath + fileNameOutput;
+                    Properties.Settings.Default.Save();
+                    return;
+                }
+
+                if (Properties.Settings.Default.checkBoxAutoDown == "1")
+                {
+                    // Both report downloads need ReportPreCheck to pass; if it fails, the run goes
+                    // on with the listing file as it is.
+                    if (ReportPreCheck() == true)
+                    {
+                        labelStatus.Text = "出品詳細レポートダウンロード処理開始。しばらくお待ち下さい。";
+                        this.Update();
+                        DownReport("_GET_MERCHANT_LISTINGS_DATA_");
+                        labelStatus.Text = "レポートダウンロードが完了しました。価格チェック処理を開始。しばらくお待ち下さい";
+                        this.Update();
+                    }
+                }
+                if (Properties.Settings.Default.FBAZaikoDown == "1")
+                {
+                    if (ReportPreCheck() == true)
+                    {
+                        labelStatus.Text = "FBA在庫レポートダウンロード処理開始。しばらくお待ち下さい";
+                        this.Update();
+                        DownReport("_GET_AFN_INVENTORY_DATA_");
+                        labelStatus.Text = "レポートダウンロードが完了しました。価格チェック処理を開始。しばらくお待ち下さい";
+                        this.Update();
+                    }
+                }
+
+                #endregion
+
+                #region 入力ファイルを読み込んで見つかった行数をカウント
+                //入力ファイル(出品情報ファイル)の読み込み
+                if (filename.Equals("") == false)
+                {
+                    System.IO.StreamReader sr = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                    string[] stArrayData = new string[12];
+
+                    while ((readLine = sr.ReadLine()) != null)
+                    {
+                        if (readLine.Length > 0)
+                        {
+                            stArrayData = readLine.Split('\t');
+                            if (stArrayData.Length > 12)
+                            {
+                                // Only rows with more than 12 columns are filtered: a row counts
+                                // if its column 13 is "AMAZON_JP", or if column 13 is "DEFAULT" or
+                                // empty and column 4 is not "0". Rows with 12 or fewer columns
+                                // count unless column 0 is the "商品名" header.
+                                if ((stArrayData[13].Equals("DEFAULT") == true && stArrayData[4].Equals("0") == false) || (stArrayData[13].Equals("") == true && stArrayData[4].Equals("0") == false) || stArrayData[13].Equals("AMAZON_JP") == true)
+                                {
+                                    syohinList.Add(stArrayData[10]);
+                                    priceList.Add(stArrayData[3]);
+                                    cnt2++;
+                                }
+                            }
+                            else if (stArrayData[0].Equals("商品名") == false)
+                            {
+                                // This branch still reads column 10, so a row with fewer than 11
+                                // columns throws IndexOutOfRangeException here and the outer catch
+                                // ends the whole run.
+                                syohinList.Add(stArrayData[10]);
+                                priceList.Add(stArrayData[3]);
+                                cnt2++;
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                    sr.Close();
+                }
+                else
+                {
+                    syohinList.Add("");
+                    priceList.Add("");
+                }
+                label2.Text = cnt2.ToString();
+                #endregion
+                #region 出力ファイルの準備
+                //出力ファイルの読み込み
+                System.IO.FileStream fsOutputFile = new System.IO.FileStream(outfilename, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                // The input file is opened a second time for the per-batch pass. cnt2 from the
+                // first pass only sets the progress bar range.
+                System.IO.StreamReader srInputFile = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                System.IO.StreamWriter swOutputFile = new System.IO.StreamWriter(fsOutputFile, System.Text.Encoding.GetEncoding("Shift_JIS"));
+
+                if (Properties.Settings.Default.radioButtonOutPut == "0")
+                {
+                    swOutputFile.WriteLine("商品ID\tproduct-id-type\t商品名\tsku\tコンディション\t" + "price" + "\t" + "提案価格" + "\t中古数\t新品数\tポジション\t商品コメント\tquantity\tadd-delete\twill-ship-internationally");
+                }
+                else if (Properties.Settings.Default.radioButtonOutPut == "1")
+                {
+                    swOutputFile.WriteLine("sku\tprice\tquantity");
+                }
+                else if (Properties.Settings.Default.radioButtonOutPut == "2")
+                {
+                    swOutputFile.WriteLine("通番\t商品ID\t商品名\tSKU\t出品価格" + "\tコンディション\t" + "提案価格" + "\t出品-提案\t定価\tポジション\tセールスランク\t価格1\t状態1\t価格2\t状態2\t価格3\t状態3\t価格4\t状態4\t価格5\t状態5\t価格6\t状態6\t価格7\t状態7\t価格8\t状態8\t価格9\t状態9\t価格10\t状態10\t中古数\t新品数\t重複数\t重複価格\t数量\t出品者ID1\t出品者名1\tFBAフラグ1\t出品者ID2\t出品者名2\tFBAフラグ2\t出品者ID3\t出品者名3\tFBAフラグ3\t出品者ID4\t出品者名4\tFBAフラグ4\t出品者ID5\t出品者名5\tFBAフラグ5\t出品者ID6\t出品者名6\tFBAフラグ6\t出品者ID7\t出品者名7\tFBAフラグ7\t出品者ID8\t出品者名8\tFBAフラグ8\t出品者ID9\t出品者名9\tFBAフラグ9\t出品者ID10\t出品者名10\tFBAフラグ10");
+                }
+                else
+                {
+                    swOutputFile.WriteLine("商品ID\tproduct-id-type\t商品名\tsku\tコンディション\t" + "price" + "\t" + "提案価格" + "\t中古数\t新品数\tポジション\t商品コメント\tquantity\tadd-delete\twill-ship-internationally");//デフォルト
+                }
+                // The first line is taken as the header and skipped whatever it holds.
+                readLine = srInputFile.ReadLine();//見出行を飛ばして・・
+                initButton();
+                listView1.View = View.Details;
+                listView1.BeginUpdate();
+                listView1.Items.Clear();
+                progressBar1.Minimum = 0;
+                progressBar1.Maximum = cnt2;
+
+
+                #endregion
+
+                #region 使用期限日のチェック
+                string ApplicationId = Properties.Settings.Default.ApplicationId;
+
+                Microsoft.Win32.RegistryKey regKey =
+                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\test\subU2", true);
+                DateTime dt = DateTime.Now;
+
+                int siyoidoYear;
+
+                // These casts need the registry values to be DWORDs. A missing key or value makes
+                // the unboxing throw, and the outer catch ends the run before any lookup.
+                siyoidoYear = (int)regKey.GetValue("siyoKigenYear");
+                int siyoidoMonth = (int)regKey.GetValue("siyoKigenMonth");
+                string siyoidoMonthStr = "";
+                if (siyoidoMonth < 10)
+                {
+                    siyoidoMonthStr = "0" + siyoidoMonth.ToString();
+                }
+                else
+                {
+                    siyoidoMonthStr = siyoidoMonth.ToString();
+                }
+                int siyoidoDay = (int)regKey.GetValue("siyoKigenDay");
+                string siyoidoDayStr = "";
+                if (siyoidoDay < 10)
+                {
+                    siyoidoDayStr = "0" + siyoidoDay.ToString();
+                }
+                else
+                {
+                    siyoidoDayStr = siyoidoDay.ToString();
+                }
+                // Zero-padding keeps the dates in yyyyMMdd form so a plain integer compare orders
+                // them; for example 2024-03-05 gives 20240305.
+                string siyoKigen = siyoidoYear.ToString() + siyoidoMonthStr + siyoidoDayStr;
+
+                int siyoYear = (int)regKey.GetValue("siyoYear");
+                int siyoMonth = (int)regKey.GetValue("siyoMonth");
+                string siyoMonthStr = "";
+                if (siyoMonth < 10)
+                {
+                    siyoMonthStr = "0" + siyoMonth.ToString();
+                }
+                else
+                {
+                    siyoMonthStr = siyoMonth.ToString();
+                }
+                int siyoDay = (int)regKey.GetValue("siyoDay");
+                string siyoDayStr = "";
+                if (siyoDay < 10)
+                {
+                    siyoDayStr = "0" + siyoDay.ToString();
+                }
+                else
+                {
+                    siyoDayStr = siyoDay.ToString();
+                }
+                string siyoYMD = siyoYear.ToString() + siyoMonthStr + siyoDayStr;
+
+                string SystemYMD = dt.Year.ToString() + dt.Month.ToString("00") + dt.Day.ToString("00");
+
+                // When the expiry date has passed and ApplicationId does not match PASSWORD,
+                // Application.Exit is called. It does not return from this method, so the rest of
+                // the run still executes.
+                if (int.Parse(siyoKigen) < int.Parse(SystemYMD))
+                {
+                    if (PASSWORD.Equals(ApplicationId) == false)
+                    {
+                        System.Windows.Forms.MessageBox.Show("使用期限日を超過しております。延伸の手続きをお願いします。使用期限日：" + siyoKigen);
+                        System.Windows.Forms.Application.Exit();
+                    }
+                }
+                #endregion
+                #region 検索開始・終了番号設定
+                int startSearchNo = 0;//検索開始番号
+                int endSearchNo = 9999999;//検索終了番号
+                if (IsNumeric(textBoxKara.Text) == true)
+                {
+                    startSearchNo = int.Parse(textBoxKara.Text);
+                }
+                if (IsNumeric(textBoxMade.Text) == true)
+                {
+                    endSearchNo = int.Parse(textBoxMade.Text);
+                }
+                #endregion
+                #region 検索開始番号までスキップ
+                //スキップしつつ
+                for (int i = 0; i <= startSearchNo - 2; i++)
+                {
+                    srInputFile.ReadLine();
+                }
+                string chk = "";
+                char jyoken = ' ';
+                int len = 0;
+                #endregion
+                //10個縛りで検索
+
+
+                while (true)
+                {
+                    // strArrayData is reused for every row in the batch. A shorter row keeps
+                    // values from the previous row in its trailing slots.
+                    string[] strArrayData = new string[17];
+                    cnt = 0;
+                    //ここは一回で10個のASIN投げる
+                    while (cnt < 10)
+                    {
+                        if ((readLine = srInputFile.ReadLine()) != null)
+                        {
+                            if (readLine.Length != 0)
+                            {
+                                string[] splitData = readLine.Split('\t');
+                                int j = splitData.Length;
+                                for (int i = 0; i < j; i++)
+                                {
+                                    strArrayData[i] = splitData[i];
+                                }
+                                // Row columns are used as: 0 name, 2 SKU, 3 price, 4 quantity or
+                                // stock status, 6, 7, 8 condition, 9, 11 product code, 13
+                                // fulfilment channel.
+                                if (strArrayData[13] == null)
+                                {
+                                    strArrayData[13] = "";
+                                }
+                                // Codes of 7 to 9 digits are left-padded to the 10-character ASIN
+                                // form; 1234567 becomes 0001234567.
+                                if (strArrayData[11].Length == 9)
+                                {
+                                    strArrayData[11] = "0" + strArrayData[11];
+                                }
+                                else if (strArrayData[11].Length == 8)
+                                {
+                                    strArrayData[11] = "00" + strArrayData[11];
+                                }
+                                else if (strArrayData[11].Length == 7)
+                                {
+                                    strArrayData[11] = "000" + strArrayData[11];
+                                }
+                                else if (strArrayData[11].Length == 13 || strArrayData[11].Length == 12)
+                                {
+                                    if (strArrayData[11].Length == 12)
+                                    {
+                                        strArrayData[11] = "0" + strArrayData[11];
+                                    }
+                                    string jan3keta = strArrayData[11].Substring(0, 3);
+                                    if (jan3keta == "978")
+                                    {
+                                        strArrayData[11] = ISBNcodeHenkan(strArrayData[11]);
+                                    }
+                                    else
+                                    {
+                                        string wkAsin = "";
+                                        wkAsin = checkJanASIN(strArrayData[11]);
+                                        if (wkAsin == "")
+                                        {
+                                            strArrayData[11] = ListMatchingProducts(strArrayData[11]);
+                                        }
+                                        else
+                                        {
+                                            strArrayData[11] = wkAsin;
+                                        }
+                                    }
+                                }
+
+                                bool flg = false;
+                                if (strArrayData[13].Equals("AMAZON_JP") == true && Properties.Settings.Default.checkBoxZaikoAri == "1")
+                                {
+                                    // For FBA rows with the in-stock option on, a row with no FBA
+                                    // stock is dropped and the expected total falls, so the
+                                    // progress bar still reaches its maximum.
+                                    flg = checkFBAZaikoSu(strArrayData[11]);
+                                    if (flg == false)
+                                    {
+                                        cnt2--;
+                                        label2.Text = cnt2.ToString();
+                                        progressBar1.Maximum = cnt2;
+                                    }
+                                }
+                                else
+                                {
+                                    flg = true;
+                                }
+
+
+                                //在庫ステータスが0のものはスキップ
+                                if (strArrayData[4].Equals("0") == false && flg == true)
+                                {
+                                    if (strArrayData[11] != null)
+                                    {
+                                        kensakuList[cnt, 0] = strArrayData[11];
+                                        kensakuList[cnt, 1] = strArrayData[2];
+                                        kensakuList[cnt, 2] = strArrayData[8];
+                                        kekka[cnt, 0] = strArrayData[11];
+                                        chk = strArrayData[0];
+                                        len = chk.Length;
+                                        if (len > 0)
+                                        {
+                                            jyoken = chk[0];
+                                            // A leading double quote from a quoted tab field is
+                                            // removed. Only the first character is checked, so a
+                                            // trailing quote stays.
+                                            if (jyoken == '\"')
+                                            {
+                                                chk = chk.Substring(1, len - 1);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            chk = "";
+                                        }
+                                        kekka[cnt, 1] = chk;
+                                        kekka[cnt, 2] = strArrayData[2];
+                                        kekka[cnt, 3] = strArrayData[3];
+                                        kekka[cnt, 4] = strArrayData[4];
+                                        kekka[cnt, 5] = strArrayData[8];
+                                        kekka[cnt, 6] = strArrayData[6];
+                                        kekka[cnt, 7] = strArrayData[7];
+                                        kekka[cnt, 8] = "";//提案価格の項目上書き用
+                                        kekka[cnt, 9] = strArrayData[9];
+                                        // Always true, because strArrayData is allocated with 17
+                                        // slots.
+                                        if (strArrayData.Length >= 13)
+                                        {
+                                            kekka[cnt, 10] = strArrayData[13];
+                                        }
+                                        else
+                                        {
+                                            kekka[cnt, 10] = "";
+                                        }
+
+                                        cnt++;
+                                    }
+                                }
+                            }
+                        }
+                        // The batch also ends at end of stream, so the last batch can be partial.
+                        if (srInputFile.EndOfStream == true)
+                        {
+                            yomifinish = true;
+                            break;
+                        }
+                    }
+
+                    string[,] wkKakaku = new string[10, 38];
+
+                    // kensakuList is never cleared between batches. In a shorter last batch, slots
+                    // at cnt and above still hold entries from the previous batch, and productAPI
+                    // counts every non-null slot up to ten, so those entries are requested again.
+                    wkKakaku = productAPI(kensakuList);
+
+                    kekkaTxt = DisplayResponse(wkKakaku, kensakuList, 0, kekka);
+
+
+                    for (int i = 0; i < cnt; i++)
+                    {
+                        if (kekka[i, 4] != "0")
+                        {
+                            kekkaTxtSet = MakeSetString(i, kekka, kekkaTxt, syohinList);
+                            DisplayAndWrite(kekkaTxtSet, swOutputFile, OleDbCon);
+                            // kekkaTxtSet2 is never filled, so this swaps in an empty 71-slot
+                            // array rather than copying the result.
+                            kekkaTxtSet = kekkaTxtSet2;
+                        }
+                    }
+
+                    selectRecycle();
+                    deleteRecycle();
+
+                    cnt3 = cnt3 + cnt + cntc;
+                    // This keeps the progress value from passing Maximum when rows were dropped or
+                    // the range started late; it only lowers the count by one each batch.
+                    if ((cnt3 + startSearchNo) > progressBar1.Maximum)
+                    {
+                        cnt3--;
+                    }
+                    progressBar1.Value = cnt3 + startSearchNo;
+                    label1.Text = (cnt3 + startSearchNo).ToString();
+                    System.Windows.Forms.Application.DoEvents();
+
+                    //キャンセルダイアログでYesが選択された時
+                    if (canceled == true)
+                    {
+                        System.Windows.Forms.MessageBox.Show(this, "ユーザーにより中止されました。");
+                        break;
+                    }
+
+                    //投げるのを終えた時
+                    if (cnt3 > endSearchNo - startSearchNo)
+                    {
+                        System.Windows.Forms.MessageBox.Show(this, "指定された範囲のチェックが完了しました。");
+                        break;
+                    }
+
+                    cnt = 0;
+                    cntc = 0;
+
+                    //最後に達したらループを抜ける
+                    if (yomifinish == true)
+                    {
+                        break;
+                    }
+                }
+                srInputFile.Close();
+                swOutputFile.Close();
+                string hensuu = "";
+                searchBatchSearch(OleDbCon, hensuu);
+
+                CNT_BatchRenban = 1;
+
+                compSearchFlg = true;
+
+                #region タイマー自動更新
+                if (Properties.Settings.Default.checkBoxAutoUp == "1")
+                {
+                    // The price upload is sent only when the output layout is "1" (sku, price,
+                    // quantity), which is the only layout that matches the price-and-quantity feed
+                    // type.
+                    if (ReportPreCheck() == true && Properties.Settings.Default.radioButtonOutPut.Equals("1"))
+                    {
+                        labelStatus.Text = "価格改定処理を開始。しばらくお待ち下さい";
+                        this.Update();
+
+
+                        DateTime tdate = DateTime.Now;
+                        string time = tdate.ToString();
+                        SubmitFeed("_POST_FLAT_FILE_PRICEANDQUANTITYONLY_UPDATE_DATA_");
+                        labelStatus.Text = "価格チェック処理が完了しました。終了時刻：" + time + "\r\nタイマー価格改定中です。停止する場合は緊急停止ボタンをクリックしてください。";
+                        this.Update();
+                    }
+                    else
+                    {
+                        if (Properties.Settings.Default.radioButtonOutPut.Equals("1") == false)//出力ファイルの形式＝価格と数量
+                        {
+                            System.Windows.Forms.MessageBox.Show("出力ファイルの形式を価格と数量に変更してください。");
+                        }
+                    }
+                }
+
+                #endregion
+
+                if (Properties.Settings.Default.checkBoxTimer == "0")
+                {
+                    System.Windows.Forms.MessageBox.Show("価格チェックが完了しました。");
+                }
+                OleDbCon.Close();
+                goButton.TabIndex = 1;
+                #region ストップウォッチStop
+                sw.Stop();
+
+                labelTime.Text = labelTime.Text + sw.Elapsed;//経過時間を表示する
+                #endregion
+            }
+            catch (Exception Ee)
+            {
+                System.Windows.Forms.MessageBox.Show(Ee.ToString(), this.Text,
+                                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+            }
+        }
+
+
+        /// <summary>
+        /// キャッシュJANとASINの確認
+        /// </summary>
+        /// <param name="wkJan"></param>
+        /// <returns></returns>
+        private string checkJanASIN(string wkJan)
+        {
+            string wkAsin = "";
+            OleDbConnection OleDbCon = new OleDbConnection();
+            // This assigns to the shared setting each time it is called, so every later reader of
+            // ConnectionString sees whatever path was set last.
+            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + todayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
+
+            try
+            {
+                OleDbCon.Open();
+                OleDbCommand cmdSql;
+
+                cmdSql = new OleDbCommand("select ASIN from JanASIN where Jan = @jan", OleDbCon);
+
+                OleDbParameter OleDbPara1 = cmdSql.Parameters.Add("@jan", OleDbType.WChar, 13);
+                OleDbPara1.Value = wkJan;
+
+
+
+                OleDbDataReader dr;
+
+                // Only the first matching row is read. With no match the method returns "", which
+                // the caller treats as a cache miss.
+                dr = cmdSql.ExecuteReader();
+                if (dr.HasRows)
+                {
+                    dr.Read();
+                    wkAsin = dr.GetString(0);
+                }
+                dr.Close();
+                OleDbCon.Close();
+            }
+
+
+            catch (Exception E)
+            {
+                System.Windows.Forms.MessageBox.Show(E.Message, "通知 checkJanASIN");
+            }
+            return wkAsin;
+        }
+        /// <summary>
+        /// 前処理ボタン装飾
+        /// </summary>
+        private void initButton()
+        {
+            goButton.Enabled = false;
+            settingButton.Enabled = false;
+            ButtonWriteFile.Enabled = false;
+            cancelButton.Enabled = true;
+            canceled = false;
+            button_Sasine.Enabled = false;
+            button_delSasine.Enabled = false;
+            buttonReport.Enabled = false;
+            button_Low.Enabled = false;
+            button_DelLow.Enabled = false;
+            buttonSearch.Enabled = false;
+            button_Merchant.Enabled = false;
+            button_DelMerchant.Enabled = false;
+
+        }
+
+        /// <summary>
+        /// 後処理ボタン装飾
+        /// </summary>
+        private void modosiButton()
+        {
+            goButton.Enabled = true;
+            settingButton.Enabled = true;
+            ButtonWriteFile.Enabled = true;
+            cancelButton.Enabled = false;
+            button_Sasine.Enabled = true;
+            button_delSasine.Enabled = true;
+            buttonReport.Enabled = true;
+            button_Low.Enabled = true;
+            button_DelLow.Enabled = true;
+            buttonSearch.Enabled = true;
+        }
+
+        /// <summary>
+        /// ISBNからASIN探し
+        /// </summary>
+        /// <param name="isbn13"></param>
+        /// <returns></returns>
+        private string ListMatchingProducts(string isbn13)
+        {
+            // Sleeps ten seconds before every call to space out requests to the service.
+            System.Threading.Thread.Sleep(10000);
+            string accessKeyId = Properties.Settings.Default.AWSAccessKeyID;
+            string secretKey = Properties.Settings.Default.HimituKey;
+            string sellerId = Properties.Settings.Default.SyupinnsyaID;
+            string marketId = Properties.Settings.Default.MarketPlaceID;
+
+
+            MarketplaceWebServiceProductsConfig config =
+           new MarketplaceWebServiceProductsConfig();
+            config.ServiceURL = "https://mws.amazonservices.jp/Products/2011-10-01";
+            MarketplaceWebServiceProductsClient client = new MarketplaceWebServiceProductsClient("test", "00.00", accessKeyId, secretKey, config);
+
+
+            ListMatchingProductsRequest request = new ListMatchingProductsRequest();
+
+            request.SellerId = sellerId;
+            request.MarketplaceId = marketId;
+            request.Query = isbn13;
+            request.QueryContextId = "All";
+
+            string[] response = new string[1];
+            response = ListMatchingProductsSample.InvokeListMatchingProducts(client, request);
+
+            //JANとASINをキャッシュ
+            insertJanASIN(isbn13, response[0]);
+
+            return response[0];
+        }
+
+        private void insertJanASIN(string wkJan, string wkAsin)
+        {
+            OleDbConnection OleDbCon = new OleDbConnection();
+            string exeFolderPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            string filePath = "";
+
+            filePath = fileNameMdb;
+
+            // Unlike the reader, which uses filePath + todayMdb, this writes into fileNameMdb
+            // under the executable folder. A local filePath shadows the field here.
+            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + exeFolderPath + filePath + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
+
+            try
+            {
+                OleDbCon.Open();
+                OleDbCommand cmdSql = new OleDbCommand("insert into JanASIN values(@jan,@asin)", OleDbCon);
+                OleDbParameter OleDbPara1 = cmdSql.Parameters.Add("@jan", OleDbType.VarChar, 13);
+                OleDbPara1.Value = wkJan;
+                OleDbParameter OleDbPara2 = cmdSql.Parameters.Add("@asin", OleDbType.VarChar, 10);
+                OleDbPara2.Value = wkAsin;
+
+                // A null ASIN is not stored, so a JAN the search could not match is searched again
+                // next time.
+                if (wkAsin != null)
+                {
+                    cmdSql.ExecuteNonQuery();
+                }
+                OleDbCon.Close();
+            }
+            catch (Exception E)
+            {
+                // A duplicate-key error from Jet means the JAN is already cached and is ignored.
+                // The test compares against the Japanese message text, so on a differently
+                // localised Jet the duplicate is reported as an error.
+                if (E.Message.Equals("インデックス、主キー、またはリレーションシップで値が重複しているので、テーブルを変更できませんでした。重複する値のあるフィールドの値を変更するか、インデックスを削除してください。または重複する値を使用できるように再定義してください。"))
+                {
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show(E.Message, "通知insertJanASIN");
+                }
+            }
+        }
+        /// <summary>
+        /// 商品API（一番重要）
+        /// </summary>
+        /// <param name="inputCode"></param>
+        /// <returns></returns>
+        private string[,] productAPI(string[,] inputCode)
+        {
+            string accessKeyId = Properties.Settings.Default.AWSAccessKeyID;
+            string secretKey = Properties.Settings.Default.HimituKey;
+            string sellerId = Properties.Settings.Default.SyupinnsyaID;
+            string marketId = Properties.Settings.Default.MarketPlaceID;
+
+
+            MarketplaceWebServiceProductsConfig config =
+                new MarketplaceWebServiceProductsConfig();
+            config.ServiceURL = "https://mws.amazonservices.jp/Products/2011-10-01";
+            MarketplaceWebServiceProductsClient client = new MarketplaceWebServiceProductsClient("test", "00.00", accessKeyId, secretKey, config);
+
+
+            int secPriceL = 0;
+            int secPriceR = 0;
+            int cnt = 0;
+            int cnt2 = 0;
+            // Active entries are counted up to the first null code, so the batch must be filled
+            // from slot 0 with no gaps.
+            while (cnt2 < 10)
+            {
+                if (inputCode[cnt2, 0] == null)
+                {
+                    break;
+                }
+                cnt++;
+                cnt2++;
+            }
+            // Result row layout: 0 ASIN, 1 to 4 catalogue fields, 5 to 7 competitive pricing, then
+            // from 8 five slots per offer for up to ten offers (price, seller id, seller name,
+            // shipping, FBA flag). Numeric slots start as "0" so that parsing them later does not
+            // fail.
+            string[,] kekka = new string[10, 58];
+            cnt2 = 0;
+            //１０個分の空配列を作成
+            while (cnt2 < 10)
+            {
+                kekka[cnt2, 0] = "";
+                kekka[cnt2, 1] = "";
+                kekka[cnt2, 2] = "";
+                kekka[cnt2, 3] = "";
+                kekka[cnt2, 4] = "";
+                kekka[cnt2, 5] = "0";
+                kekka[cnt2, 6] = "0";
+                kekka[cnt2, 7] = "";
+                kekka[cnt2, 8] = "0";
+                kekka[cnt2, 9] = "";
+                kekka[cnt2, 10] = "";
+                kekka[cnt2, 11] = "0";
+                kekka[cnt2, 12] = "";
+                kekka[cnt2, 13] = "0";
+                kekka[cnt2, 14] = "";
+                kekka[cnt2, 15] = "";
+                kekka[cnt2, 16] = "0";
+                kekka[cnt2, 17] = "";
+                kekka[cnt2, 18] = "0";
+                kekka[cnt2, 19] = "";
+                kekka[cnt2, 20] = "";
+                kekka[cnt2, 21] = "0";
+                kekka[cnt2, 22] = "";
+                kekka[cnt2, 23] = "0";
+                kekka[cnt2, 24] = "";
+                kekka[cnt2, 25] = "";
+                kekka[cnt2, 26] = "0";
+                kekka[cnt2, 27] = "";
+                kekka[cnt2, 28] = "0";
+                kekka[cnt2, 29] = "";
+                kekka[cnt2, 30] = "";
+                kekka[cnt2, 31] = "0";
+                kekka[cnt2, 32] = "";
+                kekka[cnt2, 33] = "0";
+                kekka[cnt2, 34] = "";
+                kekka[cnt2, 35] = "";
+                kekka[cnt2, 36] = "0";
+                kekka[cnt2, 37] = "";
+                kekka[cnt2, 38] = "0";
+                kekka[cnt2, 39] = "";
+                kekka[cnt2, 40] = "";
+                kekka[cnt2, 41] = "0";
+                kekka[cnt2, 42] = "";
+                kekka[cnt2, 43] = "0";
+                kekka[cnt2, 44] = "";
+                kekka[cnt2, 45] = "";
+                kekka[cnt2, 46] = "0";
+                kekka[cnt2, 47] = "";
+                kekka[cnt2, 48] = "0";
+                kekka[cnt2, 49] = "";
+                kekka[cnt2, 50] = "";
+                kekka[cnt2, 51] = "0";
+                kekka[cnt2, 52] = "";
+                kekka[cnt2, 53] = "0";
+                kekka[cnt2, 54] = "";
+                kekka[cnt2, 55] = "";
+                kekka[cnt2, 56] = "0";
+                kekka[cnt2, 57] = "";
+                cnt2++;
+            }
+
+            //１０個分のレスポンスを格納するかいれつ
+            string[,] resultGetMatchingProduct = new string[10, 5];
+            string[,] resultGetLowestOfferListingsForSKU = new string[10, 51];
+
+            //ASINで商品情報を取得するリクエスト
+            GetMatchingProductRequest request = new GetMatchingProductRequest();
+            request.SellerId = sellerId;
+            request.MarketplaceId = marketId;
+
+            //ASINのリストの型に代入
+            ASINListType ASINList = new ASINListType();
+
+
+            int[] pupp = new int[10];
+
+            //リクエストに詰め込むASINにダブルが無いかを判別する
+            for (int i = 0; i < cnt; i++)
+            {
+                int j = i + 1;
+                while (j < cnt)
+                {
+                    if (inputCode[i, 0].Equals(inputCode[j, 0]))
+                    {
+                        pupp[j] = 1;
+                    }
+                    j++;
+                }
+            }
+            //重複していないASINだけをリクエストに詰め込む
+            for (int i = 0; i < cnt; i++)
+            {
+                if (pupp[i] != 1)
+                {
+                    ASINList.ASIN.Add(inputCode[i, 0]);
+                }
+            }
+
+            request.ASINList = ASINList;
+
+            //うえで一覧をわたしてるリクエストを投げたレスポンス
+            resultGetMatchingProduct = GetMatchingProductSample.InvokeGetMatchingProduct(client, request);
+
+            //リクエストを投げたレスポンスを分解してかいれつに入れてくだされ
+            for (int i = 0; i < cnt; i++)
+            {
+                if (resultGetMatchingProduct[i, 0] == null)
+                {
+                    continue;
+                }
+                for (int j = 0; j < cnt; j++)
+                {
+                    if (inputCode[j, 0] == resultGetMatchingProduct[i, 0])
+                    {
+                        kekka[j, 1] = resultGetMatchingProduct[i, 3];
+                        if (resultGetMatchingProduct[i, 2] != null)
+                        {
+                            kekka[j, 2] = resultGetMatchingProduct[i, 2];
+                        }
+                        else
+                        {
+                            kekka[j, 2] = "";
+                        }
+                        if (resultGetMatchingProduct[i, 1] != null)
+                        {
+                            int fugou = resultGetMatchingProduct[i, 1].Length;
+                            // The last three characters are cut off the returned amount, so
+                            // "1500.00" becomes "1500".
+                            kekka[j, 3] = resultGetMatchingProduct[i, 1].Substring(0, fugou - 3);
+
+                        }
+                        else
+                        {
+                            kekka[j, 3] = "0";
+                        }
+                        kekka[j, 0] = resultGetMatchingProduct[i, 0];
+
+                        kekka[j, 4] = resultGetMatchingProduct[i, 4];
+
+                        kekka[j, 7] = resultGetMatchingProduct[i, 5];//セールスランク（売れているか）
+
+                    }
+                }
+            }
+
+            //商品名がとれていると判断したので提案価格に移る
+            secPriceL = 0;
+            // The SKU offer lookup runs only for pricing modes "0" and "1"; in other modes the
+            // offer slots keep their "0" and "" defaults.
+            if ((Properties.Settings.Default.PriceHousiki == "1" || Properties.Settings.Default.PriceHousiki == "0"))
+            {
+
+                string sellerSKU = "";
+                // Only the last SKU is kept, and sellerSKU is not read afterwards.
+                for (int i = 0; i < cnt; i++)
+                {
+                    sellerSKU = inputCode[i, 1];
+                }
+
+                GetLowestOfferListingsForSKURequest request2 = new GetLowestOfferListingsForSKURequest();
+                request2.SellerId = sellerId;
+
+                request2.MarketplaceId = marketId;
+
+                request2.ItemCondition = "New";//日本語非対応
+                //中古
+                if (inputCode[0, 2] == "1" || inputCode[0, 2] == "2" || inputCode[0, 2] == "3" || inputCode[0, 2] == "4")
+                {
+                    request2.ItemCondition = "Used";
+                }
+                //コレクタブル
+                else if (inputCode[0, 2] == "5" || inputCode[0, 2] == "6" || inputCode[0, 2] == "7" || inputCode[0, 2] == "8")
+                {
+                    request2.ItemCondition = "Collectible";
+                }
+                //新品
+                else if (inputCode[0, 2] == "11")
+                {
+                    request2.ItemCondition = "New";
+                }
+                else
+                {
+                    request2.ItemCondition = "Used";
+                }
+
+
+                SellerSKUListType SellerSKUList = new SellerSKUListType();
+                for (int i = 0; i < cnt; i++)
+                {
+                    SellerSKUList.SellerSKU.Add(inputCode[i, 1]);
+                }
+                request2.SellerSKUList = SellerSKUList;
+
+
+                resultGetLowestOfferListingsForSKU = GetLowestOfferListingsForSKUSample.InvokeGetLowestOfferListingsForSKU(client, request2);
+                // Offer rows are stored by response position i, not matched by SKU, so this relies
+                // on the response keeping the request's SKU order.
+                for (int i = 0; i < 10; i++)
+                {
+                    if (resultGetLowestOfferListingsForSKU[i, 1] == null)
+                    {
+                        break;
+                    }
+                    for (int j = 0; j < 10; j++)
+                    {
+                        if (resultGetLowestOfferListingsForSKU[i, 1 + j * 5] == null)
+                        {
+                            break;
+                        }
+                        secPriceL = resultGetLowestOfferListingsForSKU[i, 1 + j * 5].Length;
+                        secPriceR = resultGetLowestOfferListingsForSKU[i, 4 + j * 5].Length;
+
+                        // Cuts three characters off each amount the same way; an amount shorter
+                        // than three characters throws.
+                        kekka[i, 8 + j * 5] = resultGetLowestOfferListingsForSKU[i, 1 + j * 5].Substring(0, secPriceL - 3);//リスティングプライス
+
+                        kekka[i, 9 + j * 5] = resultGetLowestOfferListingsForSKU[i, 2 + j * 5];//出品者のID
+                        kekka[i, 10 + j * 5] = resultGetLowestOfferListingsForSKU[i, 3 + j * 5];//出品者名
+                        kekka[i, 11 + j * 5] = resultGetLowestOfferListingsForSKU[i, 4 + j * 5].Substring(0, secPriceR - 3);//出荷価格（送料用）
+                        kekka[i, 12 + j * 5] = resultGetLowestOfferListingsForSKU[i, 5 + j * 5];//FBAフラグ
+                    }
+                }
+            }
+
+
+            GetCompetitivePricingForASINRequest request4 = new GetCompetitivePricingForASINRequest();
+            request4.SellerId = sellerId;
+
+            request4.MarketplaceId = marketId;
+
+            // The deduplicated ASIN list is reused, while results are stored by position. When
+            // duplicates were removed, later rows can end up out of step with their own ASINs.
+            request4.ASINList = ASINList;
+            string[,] resultASIN = new string[10, 5];
+
+            resultASIN = GetCompetitivePricingForASINSample.InvokeGetCompetitivePricingForASIN(client, request4);
+
+            cnt2 = 0;
+
+            while (cnt2 < cnt)
+            {
+                kekka[cnt2, 5] = resultASIN[cnt2, 2];
+                kekka[cnt2, 6] = resultASIN[cnt2, 3];
+                kekka[cnt2, 7] = resultASIN[cnt2, 4];
+                cnt2++;
+            }
+
+            // The batch's raw results are saved before being returned for display.
+            InsertcheckKekkaKihon(kekka);
+
+            return kekka;
+        }
+    }
+}
