@@ -1,4 +1,3 @@
-using Amazon;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -6,7 +5,6 @@ using MarketplaceWebService;
 using MarketplaceWebService.Model;
 using MarketplaceWebServiceProducts;
 using MarketplaceWebServiceProducts.Model;
-using AmazonProductAdvtApiClient;
 using System.IO;
 using System.Data.OleDb;
 

@@ -7,7 +7,6 @@ using MarketplaceWebService;
 using MarketplaceWebService.Model;
 using MarketplaceWebServiceProducts;
 using MarketplaceWebServiceProducts.Model;
-using AmazonProductAdvtApiClient;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Collections;

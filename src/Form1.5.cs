@@ -4,8 +4,6 @@ using MarketplaceWebServiceProducts;
 using MarketplaceWebServiceProducts.Model;
 using MarketplaceWebService;
 
-using Amazon;
-using Amazon.Model;
 using Amazon1.Properties;
 
 namespace Amazon1

@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Amazon1.Tests
+{
+    /// <summary>テストの補助: 非公開メンバーの呼び出しとメッセージボックスの自動クローズ。</summary>
+    static class T
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>exe と uremasse.mdb のあるフォルダ (テストは -noshadow で動く)</summary>
+        public static string ExeDir => Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            var type = target as Type ?? target.GetType();
+            foreach (var m in type.GetMethods(All))
+                if (m.Name == name && m.GetParameters().Length == args.Length)
+                {
+                    try { return m.Invoke(target is Type ? null : target, args); }
+                    catch (TargetInvocationException e) { throw e.InnerException; }
+                }
+            throw new MissingMethodException(type.Name, name);
+        }
+
+        public static object Get(object target, string name)
+        {
+            var f = target.GetType().GetField(name, All);
+            return f.GetValue(target);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            target.GetType().GetField(name, All).SetValue(target, value);
+        }
+
+        /// <summary>
+        /// action の間に開いたモーダルのメッセージボックス・ダイアログを閉じる。閉じたフォームの文字列を返す。
+        /// </summary>
+        public static string WithModalCloser(Action action, Func<Form, bool> onDialog = null)
+        {
+            var texts = new System.Text.StringBuilder();
+            var timer = new Timer { Interval = 200 };
+            var before = new System.Collections.Generic.HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (before.Contains(f) || !f.Modal) continue;
+                    if (onDialog != null && !f.GetType().Name.Contains("MessageBox") && onDialog(f)) continue;
+                    texts.Append(f.Text).Append('|');
+                    foreach (Control c in f.Controls) texts.Append(c.Text).Append('|');
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                    break;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts.ToString();
+        }
+    }
+}
