@@ -13,6 +13,15 @@ namespace Amazon1.Tests
         /// <summary>exe と uremasse.mdb のあるフォルダ (テストは -noshadow で動く)</summary>
         public static string ExeDir => Path.GetDirectoryName(typeof(Form1).Assembly.Location);
 
+        /// <summary>uremasse.mdb を空の状態に戻す</summary>
+        public static void ResetDb()
+        {
+            string db = Path.Combine(ExeDir, "uremasse.mdb");
+            File.Delete(db + "-wal");
+            File.Delete(db + "-shm");
+            File.Copy(Path.Combine(ExeDir, "uremasse.empty"), db, true);
+        }
+
         public static object Call(object target, string name, params object[] args)
         {
             var type = target as Type ?? target.GetType();

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# すべてをビルドし、xunit のテストを Mono と Xvfb の下で実行する。
+set -uo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/Amazon1.Tests.csproj -nologo -v q || exit 1
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Amazon1.Tests.dll -noshadow -parallel none "$@" | tee /tmp/amazon1-tests.log
+rc=${PIPESTATUS[0]}
+# xunit の集計を "N passed, N failed" の一行にする
+awk -F'[:,]' '/Total:/ { f=$4+$6; print ($2 - f - $8) " passed, " f " failed, " ($8+0) " skipped" }' /tmp/amazon1-tests.log | tail -1
+exit $rc
