@@ -16,9 +16,79 @@ namespace Amazon1
 {
     public partial class Form1 : Form
     {
+        private string appId = "";
+        private string filename = "";
+        private string outfilename = "";
+        private string discountrate1 = "";
+        private string discountrate2 = "";
+        private string compactDBFlg = "";
+        private bool compSearchFlg = false;
+        private bool canceled = false;
+        private string fileNameOutput = "";
+        private string fileNameMdb = "";
+        // 販売元のID(このソースには無い)。利用者が設定できるApplicationIdと一致しないよう起動ごとに新しいGuidとする
+        private readonly string PASSWORD = Guid.NewGuid().ToString();
+        private int IDX_SelectCell = 0;
+        private int IDX_SelectCell_Col = 0;
+
         public Form1()
         {
             InitializeComponent();
+            //EXEのフォルダとデータベース・出力ファイル名
+            filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            todayMdb = "\\uremasse.mdb";
+            fileNameMdb = "\\uremasse.mdb";
+            fileNameOutput = "\\Output.txt";
+            syohinList = new System.Collections.ArrayList();
+            priceList = new System.Collections.ArrayList();
+        }
+
+        /// <summary>
+        /// 価格チェック開始(タイマーモードのときはタイマーを開始)
+        /// </summary>
+        private void goButton_Click(object sender, EventArgs e)
+        {
+            canceled = false;
+            mainSearch();
+            modosiButton();
+            if (Properties.Settings.Default.checkBoxTimer == "1" && canceled == false)
+            {
+                timer1.Start();
+            }
+        }
+
+        /// <summary>
+        /// 再開
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            canceled = false;
+            timer1.Start();
+        }
+
+        /// <summary>
+        /// 停止
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            canceled = true;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            mainSearch();
+            modosiButton();
+            if (canceled == false)
+            {
+                timer1.Start();
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Properties.Settings.Default.Save();
         }
 
         /// <summary>

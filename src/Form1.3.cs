@@ -808,5 +808,29 @@ namespace Amazon1
         private void WriteUpLoad(String[] setString, System.IO.StreamWriter writetext) {
             writetext.WriteLine(setString[3] + "\t" + setString[65] + "\t");
         }
+        /// <summary>
+        /// 整数として読めるかを返す。呼び出し側は続けて int.Parse するので、null・空・小数は数値でない。
+        /// </summary>
+        private bool IsNumeric(String str) {
+            int wk;
+            return int.TryParse(str, out wk);
+        }
+    }
+
+    /// <summary>
+    /// 価格と状態の組。Array.Sort で価格の安い順に並ぶ。
+    /// </summary>
+    class Entry : IComparable {
+        public double price;
+        public String condition;
+
+        public Entry(double price, String condition) {
+            this.price = price;
+            this.condition = condition;
+        }
+
+        public int CompareTo(object obj) {
+            return price.CompareTo(((Entry)obj).price);
+        }
     }
 }

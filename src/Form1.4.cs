@@ -411,6 +411,106 @@ namespace Amazon1 {
             } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteSKU"); }                  
             }
 
+        private void button_Low_Click(object sender, EventArgs e) {
+            //下限価格の設定（SKUは設定経由でForm9に渡す）
+            Properties.Settings.Default.SKU = dataGridViewBatchSearch[3, IDX_SelectCell].Value.ToString();
+            Properties.Settings.Default.TodayMdb = todayMdb;
+            Properties.Settings.Default.Save();
+
+            Form9 form9 = new Form9();
+            try {
+                if (form9.ShowDialog() == DialogResult.OK) { }
+            } finally {
+                if (form9 != null) form9.Dispose();
+            }
+
+            //Form9を閉じた後にグリッドを読み直す
+            OleDbConnection con = new OleDbConnection();
+            string fullPath = filePath + todayMdb;
+            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+            con.ConnectionString = Properties.Settings.Default.ConnectionString;
+            con.Open();
+            searchBatchSearch(con, "");
+            con.Close();
+        }
+
+        private void button_DelLow_Click(object sender, EventArgs e) {
+            string sku = dataGridViewBatchSearch[3, IDX_SelectCell].Value.ToString();
+            deleteLowPrice(sku);
+        }
+
+        private void deleteLowPrice(string sku) {
+            OleDbConnection con = new OleDbConnection();
+            string fullPath = filePath + todayMdb;
+            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+            con.ConnectionString = Properties.Settings.Default.ConnectionString;
+            try {
+                con.Open();
+                OleDbCommand com = new OleDbCommand("delete from LowPrice where SKU = @SKU", con);
+                OleDbParameter ole1 = com.Parameters.Add("@SKU", OleDbType.VarChar, 50);
+                ole1.Value = sku;
+                com.ExecuteNonQuery();
+                con.Close();
+                MessageBox.Show("下限価格設定が削除されました");
+            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteLowPrice"); }
+        }
+
+        private void buttonSearch_Click(object sender, EventArgs e) {
+            //タイトルにキーワードを含む行だけをグリッドに表示する（空白なら全件）
+            OleDbConnection con = new OleDbConnection();
+            string fullPath = filePath + todayMdb;
+            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+            con.ConnectionString = Properties.Settings.Default.ConnectionString;
+            con.Open();
+            searchBatchSearch(con, textBoxSearch.Text);
+            con.Close();
+        }
+
+        /// <summary>
+        /// 選択した出品者名のセル（IDX_SelectCell行、IDX_SelectCell_Col列）から、先頭の【無視】を除いた出品者名を返す。
+        /// </summary>
+        private string selectedMerchantName() {
+            string merchant = dataGridViewBatchSearch[IDX_SelectCell_Col, IDX_SelectCell].Value.ToString();
+            if (merchant.StartsWith("【無視】")) {
+                merchant = merchant.Substring("【無視】".Length);
+            }
+            return merchant;
+        }
+
+        private void button_Merchant_Click(object sender, EventArgs e) {
+            //無視する出品者に追加
+            OleDbConnection con = new OleDbConnection();
+            string fullPath = filePath + todayMdb;
+            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+            con.ConnectionString = Properties.Settings.Default.ConnectionString;
+            try {
+                con.Open();
+                OleDbCommand com = new OleDbCommand("insert into Merchant (Merchant) values (@Merchant)", con);
+                OleDbParameter ole1 = com.Parameters.Add("@Merchant", OleDbType.WChar, 200);
+                ole1.Value = selectedMerchantName();
+                com.ExecuteNonQuery();
+                con.Close();
+                MessageBox.Show("無視する出品者に追加されました");
+            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知addMerchant"); }
+        }
+
+        private void button_DelMerchant_Click(object sender, EventArgs e) {
+            //無視する出品者から削除
+            OleDbConnection con = new OleDbConnection();
+            string fullPath = filePath + todayMdb;
+            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
+            con.ConnectionString = Properties.Settings.Default.ConnectionString;
+            try {
+                con.Open();
+                OleDbCommand com = new OleDbCommand("delete from Merchant where Merchant = @Merchant", con);
+                OleDbParameter ole1 = com.Parameters.Add("@Merchant", OleDbType.WChar, 200);
+                ole1.Value = selectedMerchantName();
+                com.ExecuteNonQuery();
+                con.Close();
+                MessageBox.Show("無視する出品者から削除されました");
+            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteMerchant"); }
+        }
+
         private void updateBatchSearch(string teianPrice, string tuban) {
 
             OleDbConnection con = new OleDbConnection();

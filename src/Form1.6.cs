@@ -615,6 +615,264 @@ namespace Amazon1
             return wkAsin;
         }
         /// <summary>
+        /// ISBN13 (978～) を ISBN10 (書籍の ASIN) に変換する。チェックディジットは mod 11 (10 は X)
+        /// </summary>
+        /// <param name="isbn13"></param>
+        /// <returns></returns>
+        private string ISBNcodeHenkan(string isbn13)
+        {
+            string isbn9 = isbn13.Substring(3, 9);
+            int sum = 0;
+            for (int i = 0; i < 9; i++)
+            {
+                sum += (10 - i) * (isbn9[i] - '0');
+            }
+            int check = (11 - sum % 11) % 11;
+            if (check == 10)
+            {
+                return isbn9 + "X";
+            }
+            return isbn9 + check.ToString();
+        }
+
+        /// <summary>
+        /// FBA在庫にそのASINの在庫（数量1以上）があるか
+        /// </summary>
+        /// <param name="asin"></param>
+        /// <returns></returns>
+        private bool checkFBAZaikoSu(string asin)
+        {
+            bool rtnflg = false;
+            OleDbConnection OleDbCon = new OleDbConnection();
+            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + todayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
+
+            try
+            {
+                OleDbCon.Open();
+                OleDbCommand cmdSql = new OleDbCommand("select sku from FBAZaiko where asin = @asin and quantity > 0", OleDbCon);
+                OleDbParameter OleDbPara1 = cmdSql.Parameters.Add("@asin", OleDbType.VarChar, 10);
+                OleDbPara1.Value = asin;
+
+                OleDbDataReader dr = cmdSql.ExecuteReader();
+                if (dr.HasRows)
+                {
+                    rtnflg = true;
+                }
+                dr.Close();
+                OleDbCon.Close();
+            }
+            catch (Exception E)
+            {
+                System.Windows.Forms.MessageBox.Show(E.Message, "通知 checkFBAZaikoSu");
+            }
+            return rtnflg;
+        }
+
+        /// <summary>
+        /// 商品APIの結果を商品ごと・日ごとに checkKekkaKihon へ登録（同じ日の2回目は登録済みとして無視）
+        /// </summary>
+        /// <param name="kekka"></param>
+        private void InsertcheckKekkaKihon(string[,] kekka)
+        {
+            OleDbConnection OleDbCon = new OleDbConnection();
+            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + todayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
+            string date = DateTime.Now.ToString("yyyyMMdd");
+
+            try
+            {
+                OleDbCon.Open();
+                for (int i = 0; i < 10; i++)
+                {
+                    //商品の取れなかった行は登録しない
+                    if (kekka[i, 0] == null || kekka[i, 0] == "")
+                    {
+                        continue;
+                    }
+                    OleDbCommand cmdSql = new OleDbCommand("insert into checkKekkaKihon values(@asin,@date,@title,@teika,@salesrank,@usedsu,@newsu,@productGroup,@smallImage)", OleDbCon);
+                    cmdSql.Parameters.Add("@asin", OleDbType.VarChar, 10).Value = kekka[i, 0];
+                    cmdSql.Parameters.Add("@date", OleDbType.VarChar, 8).Value = date;
+                    cmdSql.Parameters.Add("@title", OleDbType.VarChar, 255).Value = (object)kekka[i, 1] ?? DBNull.Value;
+                    //数値でない値（未取得）は空で登録
+                    cmdSql.Parameters.Add("@teika", OleDbType.Double).Value = IsNumeric(kekka[i, 3]) ? (object)kekka[i, 3] : DBNull.Value;
+                    cmdSql.Parameters.Add("@salesrank", OleDbType.Integer).Value = IsNumeric(kekka[i, 7]) ? (object)kekka[i, 7] : DBNull.Value;
+                    cmdSql.Parameters.Add("@usedsu", OleDbType.Integer).Value = IsNumeric(kekka[i, 5]) ? (object)kekka[i, 5] : DBNull.Value;
+                    cmdSql.Parameters.Add("@newsu", OleDbType.Integer).Value = IsNumeric(kekka[i, 6]) ? (object)kekka[i, 6] : DBNull.Value;
+                    cmdSql.Parameters.Add("@productGroup", OleDbType.VarChar, 50).Value = (object)kekka[i, 2] ?? DBNull.Value;
+                    cmdSql.Parameters.Add("@smallImage", OleDbType.VarChar, 255).Value = (object)kekka[i, 4] ?? DBNull.Value;
+                    try
+                    {
+                        cmdSql.ExecuteNonQuery();
+                    }
+                    catch (Exception E)
+                    {
+                        // 同じ日に登録済み（キー重複）は無視する
+                        if (E.Message.Equals("インデックス、主キー、またはリレーションシップで値が重複しているので、テーブルを変更できませんでした。重複する値のあるフィールドの値を変更するか、インデックスを削除してください。または重複する値を使用できるように再定義してください。") == false)
+                        {
+                            System.Windows.Forms.MessageBox.Show(E.Message, "通知 InsertcheckKekkaKihon");
+                        }
+                    }
+                }
+                OleDbCon.Close();
+            }
+            catch (Exception E)
+            {
+                System.Windows.Forms.MessageBox.Show(E.Message, "通知 InsertcheckKekkaKihon");
+            }
+        }
+
+        /// <summary>
+        /// 商品APIの結果(response)を MakeSetString が読む配列（57列）に並べる。
+        /// 出品の取れなかった商品は出品ページから取り直すため Recycle に入れる
+        /// </summary>
+        /// <param name="response">productAPI の結果</param>
+        /// <param name="kensakuList">ASIN、SKU、出品コード</param>
+        /// <param name="counter">開始行</param>
+        /// <param name="kekka">入力ファイルの行（[10] フルフィルメント）</param>
+        /// <returns></returns>
+        private string[,] DisplayResponse(string[,] response, string[,] kensakuList, int counter, string[,] kekka)
+        {
+            string[,] ar = new string[10, 57];
+
+            //状態は productAPI と同じくバッチ先頭の出品コードで決まる
+            string cls = "Used";
+            if (kensakuList[0, 2] == "11")
+            {
+                cls = "New";
+            }
+            else if (kensakuList[0, 2] == "5" || kensakuList[0, 2] == "6" || kensakuList[0, 2] == "7" || kensakuList[0, 2] == "8")
+            {
+                cls = "Collectible";
+            }
+
+            for (int i = counter; i < 10; i++)
+            {
+                if (kensakuList[i, 0] == null)
+                {
+                    break;
+                }
+                for (int j = 0; j < 10; j++)
+                {
+                    if (response[i, 8 + j * 5] != "0")
+                    {
+                        ar[i, j * 2] = response[i, 8 + j * 5];//価格
+                        ar[i, j * 2 + 1] = EditCondition(cls, response[i, 9 + j * 5]);//状態
+                    }
+                    ar[i, 25 + j * 2] = response[i, 11 + j * 5];//送料
+                    ar[i, 26 + j * 2] = response[i, 10 + j * 5];//出品者名
+                    if (response[i, 12 + j * 5] == "Amazon")
+                    {
+                        ar[i, 45 + j] = "○";//FBA
+                    }
+                    else
+                    {
+                        ar[i, 45 + j] = "";
+                    }
+                }
+                ar[i, 20] = response[i, 5];//中古数
+                ar[i, 21] = response[i, 6];//新品数
+                ar[i, 22] = response[i, 3];//定価
+                ar[i, 24] = response[i, 7];//セールスランク
+                ar[i, 55] = "0";//コレクタブル数（取得しない）
+                ar[i, 56] = response[i, 2];//プロダクトグループ
+
+                //出品が取れなかった商品は出品ページから取り直す
+                if (response[i, 8] == "0")
+                {
+                    insertRecycle(kensakuList[i, 0], kensakuList[i, 2], kekka[i, 10], response[i, 2]);
+                }
+            }
+            return ar;
+        }
+
+        /// <summary>
+        /// レポート・フィードの前の認証情報チェック（Form8 と同じ4項目）
+        /// </summary>
+        /// <returns></returns>
+        private bool ReportPreCheck()
+        {
+            if (Properties.Settings.Default.AWSAccessKeyID == "" || Properties.Settings.Default.AWSAccessKeyID == null)
+            {
+                MessageBox.Show("AWSアクセスキーに値を設定してください。");
+                return false;
+            }
+
+            if (Properties.Settings.Default.HimituKey == "" || Properties.Settings.Default.HimituKey == null)
+            {
+                MessageBox.Show("秘密キーに値を設定してください。");
+                return false;
+            }
+
+            if (Properties.Settings.Default.SyupinnsyaID == "" || Properties.Settings.Default.SyupinnsyaID == null)
+            {
+                MessageBox.Show("出品者IDに値を設定してください。");
+                return false;
+            }
+
+            if (Properties.Settings.Default.MarketPlaceID == "" || Properties.Settings.Default.MarketPlaceID == null)
+            {
+                MessageBox.Show("マーケットプレイスIDに値を設定してください。");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// レポートのダウンロード（Form8 の DownReport に任せる）
+        /// </summary>
+        /// <param name="reportType"></param>
+        private void DownReport(string reportType)
+        {
+            Form8 form8 = new Form8();
+            try
+            {
+                form8.DownReport(reportType);
+            }
+            finally
+            {
+                form8.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 出力ファイルをフィードとして送信（ContentMD5 は内容の MD5 の Base64）
+        /// </summary>
+        /// <param name="feedType"></param>
+        private void SubmitFeed(string feedType)
+        {
+            string AWSAccessKeyID = Properties.Settings.Default.AWSAccessKeyID;
+            string HimituKey = Properties.Settings.Default.HimituKey;
+            string SyupinnsyaID = Properties.Settings.Default.SyupinnsyaID;
+            string MarketPlaceID = Properties.Settings.Default.MarketPlaceID;
+
+            MarketplaceWebService.MarketplaceWebServiceConfig config = new MarketplaceWebService.MarketplaceWebServiceConfig();
+            config.ServiceURL = "https://mws.amazonservices.jp";
+            MarketplaceWebService.MarketplaceWebService service = new MarketplaceWebService.MarketplaceWebServiceClient(AWSAccessKeyID, HimituKey, "test", "00.00", config);
+
+            MarketplaceWebService.Model.SubmitFeedRequest request = new MarketplaceWebService.Model.SubmitFeedRequest();
+            request.Merchant = SyupinnsyaID;
+            request.MarketplaceIdList = new MarketplaceWebService.Model.IdList();
+            request.MarketplaceIdList.Id.Add(MarketPlaceID);
+            request.FeedType = feedType;
+
+            request.FeedContent = File.Open(Properties.Settings.Default.OutFileName, FileMode.Open, FileAccess.Read);
+            MD5 md5 = MD5.Create();
+            request.ContentMD5 = Convert.ToBase64String(md5.ComputeHash(request.FeedContent));
+            //MD5 を計算したので先頭に戻して送る
+            request.FeedContent.Position = 0;
+
+            try
+            {
+                service.SubmitFeed(request);
+            }
+            finally
+            {
+                request.FeedContent.Close();
+            }
+        }
+
+        /// <summary>
         /// 前処理ボタン装飾
         /// </summary>
         private void initButton()
@@ -975,9 +1233,10 @@ namespace Amazon1
                 // on the response keeping the request's SKU order.
                 for (int i = 0; i < 10; i++)
                 {
+                    //出品の無いSKUは飛ばして次の行へ
                     if (resultGetLowestOfferListingsForSKU[i, 1] == null)
                     {
-                        break;
+                        continue;
                     }
                     for (int j = 0; j < 10; j++)
                     {

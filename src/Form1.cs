@@ -87,6 +87,7 @@ namespace Amazon1
 
                                 }
 
+                                // FBA の出品 (列 5 あり) には補正額を足す
                                 if (wkResponse[i, 5] != null)
                                 {
                                     // When the response group is null, no setting is read and the
@@ -143,7 +144,6 @@ namespace Amazon1
                                             intFBAHosei = int.Parse(Properties.Settings.Default.FBAHosei1);
                                         }
                                     }
-                                    break;
                                 }
 
                                 // Prices are whole numbers held as strings, and the surcharge is
@@ -300,6 +300,92 @@ namespace Amazon1
             
 
            
+        }
+
+        /// <summary>
+        /// 出品ページ (url + asin + "/?condition=" + new|used|collectible) を読み、出品ごとに
+        /// [0] 価格の数字、[1] 状態、[2] 副状態 (新品は null)、[3] 出品者ID、[4] 出品者名、
+        /// [5] FBA の文言 (FBA でなければ null) を返す。最大10件、ページの順。
+        /// </summary>
+        private string[,] getFromWebSiteHap(string asin, string url, string condition)
+        {
+            string[,] wkResponse = new string[10, 6];
+
+            //出品コードから状態を選ぶ (11 新品、5～8 コレクタブル、それ以外 中古)
+            string wkCondition = "used";
+            if (condition == "11")
+            {
+                wkCondition = "new";
+            }
+            else if (condition == "5" || condition == "6" || condition == "7" || condition == "8")
+            {
+                wkCondition = "collectible";
+            }
+
+            System.Net.WebClient client = new System.Net.WebClient();
+            client.Encoding = Encoding.UTF8;
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(client.DownloadString(url + asin + "/?condition=" + wkCondition));
+            client.Dispose();
+
+            HtmlNodeCollection offers = doc.DocumentNode.SelectNodes("//div[@class='olpOffer']");
+            if (offers == null)
+            {
+                return wkResponse;
+            }
+            int i = 0;
+            foreach (HtmlNode offer in offers)
+            {
+                if (i >= 10)
+                {
+                    break;
+                }
+                //価格 "￥ 1,280" → "1280"
+                HtmlNode node = offer.SelectSingleNode(".//span[@class='olpOfferPrice']");
+                if (node != null)
+                {
+                    StringBuilder price = new StringBuilder();
+                    foreach (char c in node.InnerText)
+                    {
+                        if (c >= '0' && c <= '9')
+                        {
+                            price.Append(c);
+                        }
+                    }
+                    wkResponse[i, 0] = price.ToString();
+                }
+                //状態 "Used - VeryGood" または "New"
+                node = offer.SelectSingleNode(".//span[@class='olpCondition']");
+                if (node != null)
+                {
+                    string[] cond = HtmlEntity.DeEntitize(node.InnerText).Split('-');
+                    wkResponse[i, 1] = cond[0].Trim();
+                    if (cond.Length > 1)
+                    {
+                        wkResponse[i, 2] = cond[1].Trim();
+                    }
+                }
+                //出品者 <a href="/shops/出品者ID">出品者名</a>
+                node = offer.SelectSingleNode(".//span[@class='olpSellerName']/a");
+                if (node != null)
+                {
+                    string href = node.GetAttributeValue("href", "");
+                    int pos = href.IndexOf("/shops/");
+                    if (pos >= 0)
+                    {
+                        wkResponse[i, 3] = href.Substring(pos + 7);
+                    }
+                    wkResponse[i, 4] = HtmlEntity.DeEntitize(node.InnerText).Trim();
+                }
+                //FBA
+                node = offer.SelectSingleNode(".//span[@class='olpFba']");
+                if (node != null)
+                {
+                    wkResponse[i, 5] = HtmlEntity.DeEntitize(node.InnerText).Trim();
+                }
+                i++;
+            }
+            return wkResponse;
         }
 
        

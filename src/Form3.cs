@@ -275,6 +275,7 @@ namespace Amazon1
         {
             this.orderlabel = new System.Windows.Forms.Label();
             this.readButton2 = new System.Windows.Forms.Button();
+            this.displayButton = new System.Windows.Forms.Button();
             this.openFileDialog2 = new System.Windows.Forms.OpenFileDialog();
             this.listView2 = new System.Windows.Forms.ListView();
             this.columnHeader0 = new System.Windows.Forms.ColumnHeader();
@@ -311,6 +312,16 @@ namespace Amazon1
             this.readButton2.Text = "読込";
             this.readButton2.UseVisualStyleBackColor = true;
             this.readButton2.Click += new System.EventHandler(this.readButton2_Click);
+            // 
+            // displayButton
+            // 
+            this.displayButton.Location = new System.Drawing.Point(541, 340);
+            this.displayButton.Name = "displayButton";
+            this.displayButton.Size = new System.Drawing.Size(160, 23);
+            this.displayButton.TabIndex = 24;
+            this.displayButton.Text = "注文管理レポート表示";
+            this.displayButton.UseVisualStyleBackColor = true;
+            this.displayButton.Click += new System.EventHandler(this.displayButton_Click);
             // 
             // openFileDialog2
             // 
@@ -457,6 +468,7 @@ namespace Amazon1
             this.Controls.Add(this.mailText);
             this.Controls.Add(this.listView2);
             this.Controls.Add(this.readButton2);
+            this.Controls.Add(this.displayButton);
             this.Controls.Add(this.orderlabel);
             this.Name = "Form3";
             this.Text = "通知文書作成";
@@ -476,6 +488,7 @@ namespace Amazon1
 
         private Label orderlabel;
         private Button readButton2;
+        private Button displayButton;
         private OpenFileDialog openFileDialog2;
         private ListView listView2;
         private ColumnHeader columnHeader2;

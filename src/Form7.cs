@@ -115,10 +115,11 @@ namespace Amazon1
                         if (radioButtonDefault.Checked)
                         {
                             // This must stay identical to WriteDefault; the unfiltered branch
-                            // writes rows inline instead of calling it. The empty fields after
-                            // DRow[1], DRow[31] and DRow[35] keep the row aligned with the
+                            // writes rows inline instead of calling it. 中古数 and 新品数 are
+                            // tyukoSu DRow[31] and sinpinSu DRow[32]. The empty fields after
+                            // DRow[1], DRow[32] and DRow[35] keep the row aligned with the
                             // 14-column default header.
-                            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[30] + "\t" + DRow[31] + "\t\t\t" + DRow[35] + "\t\t");
+                            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[31] + "\t" + DRow[32] + "\t\t\t" + DRow[35] + "\t\t");
                         }
                         else if (radioButtonUpLoad.Checked)
                         {
@@ -152,7 +153,7 @@ namespace Amazon1
                         }
                         else
                         {
-                            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[30] + "\t" + DRow[31] + "\t\t\t" + DRow[35] + "\t\t");
+                            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[31] + "\t" + DRow[32] + "\t\t\t" + DRow[35] + "\t\t");
                         }
                     }
                 }
@@ -178,7 +179,7 @@ namespace Amazon1
             // condition, listing price, suggested price, used count, new count and quantity are
             // filled; product-id-type, position, comment, add-delete and will-ship-internationally
             // are left blank.
-            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[30] + "\t" + DRow[31] + "\t\t\t" + DRow[35] + "\t\t");
+            writetext.WriteLine(DRow[1] + "\t\t" + DRow[2] + "\t" + DRow[3] + "\t" + DRow[5] + "\t" + DRow[4] + "\t" + DRow[6] + "\t" + DRow[31] + "\t" + DRow[32] + "\t\t\t" + DRow[35] + "\t\t");
         }
 
         //価格と数量

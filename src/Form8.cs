@@ -262,7 +262,7 @@ namespace Amazon1
         /// report it also reloads the FBAZaiko table from that file. The UI thread is blocked for
         /// the whole wait.
         /// </summary>
-        private void DownReport(string reportType)
+        internal void DownReport(string reportType)
         {
 
             string AWSAccessKeyID = Properties.Settings.Default.AWSAccessKeyID;

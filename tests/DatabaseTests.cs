@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Amazon1.Tests
+{
+    /// <summary>uremasse.mdb の読み書き: Recycle の待ち行列と一括検索の結果表示</summary>
+    public class DatabaseTests
+    {
+        // exe の中の System.Data.OleDb (Jet の代わり) の型。テストからは名前で使う
+        static Type OleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
+
+        /// <summary>Form1 と同じ接続文字列で開いた接続</summary>
+        static object Open(Form1 f)
+        {
+            object cn = Activator.CreateInstance(OleDb("OleDbConnection"));
+            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
+                + T.Get(f, "filePath") + T.Get(f, "todayMdb") + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            T.Call(cn, "Open");
+            return cn;
+        }
+
+        static DataTable Rows(Form1 f, string sql)
+        {
+            object cn = Open(f);
+            object da = Activator.CreateInstance(OleDb("OleDbDataAdapter"), sql, cn);
+            var ds = new DataSet();
+            T.Call(da, "Fill", ds, "t");
+            T.Call(cn, "Close");
+            return ds.Tables["t"];
+        }
+
+        [Fact]
+        public void InsertRecycle_AlreadyQueuedAsin_IsSilentAndQueuedOnce()
+        {
+            T.ResetDb();
+            var f = new Form1();
+            string shown = T.WithModalCloser(() =>
+            {
+                T.Call(f, "insertRecycle", "B00TEST001", "1", "MFN", "Book");
+                T.Call(f, "insertRecycle", "B00TEST001", "2", "MFN", "Book");
+            });
+            Assert.Equal("", shown);
+            DataTable queue = Rows(f, "select * from Recycle");
+            Assert.Single(queue.Rows);
+            Assert.Equal("1", queue.Rows[0]["condition"]);
+        }
+
+        [Fact]
+        public void SearchBatchSearch_Keyword_ShowsOnlyMatchingTitlesWithHeaders()
+        {
+            T.ResetDb();
+            var f = new Form1();
+            f.Show();
+            object cn = Open(f);
+            string shown = T.WithModalCloser(() =>
+            {
+                string[] titles = { "ハリー・ポッターと賢者の石", "銀河鉄道の夜", "ハリー・ポッターと秘密の部屋" };
+                for (int i = 0; i < titles.Length; i++)
+                {
+                    var s = new string[71];
+                    s[0] = (i + 1).ToString(); s[1] = "B00TEST00" + i; s[2] = titles[i]; s[3] = "SKU" + i;
+                    s[4] = "1500"; s[54] = "1"; s[65] = "1400"; s[66] = "";
+                    T.Call(f, "addBatchSearch", s, cn);
+                }
+                T.Call(f, "searchBatchSearch", cn, "ポッター");
+            });
+            T.Call(cn, "Close");
+            var grid = (DataGridView)T.Get(f, "dataGridViewBatchSearch");
+            var found = new List<string>();
+            foreach (DataGridViewRow r in grid.Rows)
+                if (!r.IsNewRow) found.Add(r.Cells[2].Value.ToString());
+            string[] headers = { grid.Columns[0].HeaderText, grid.Columns[2].HeaderText, grid.Columns[6].HeaderText };
+            object teian = grid.Rows[0].Cells[6].Value;
+            f.Close();
+            Assert.Equal("", shown);
+            Assert.Equal(new[] { "ハリー・ポッターと賢者の石", "ハリー・ポッターと秘密の部屋" }, found);
+            Assert.Equal(new[] { "通番", "ﾀｲﾄﾙ", "提案価格" }, headers);
+            Assert.Equal(1400.0, teian);
+        }
+    }
+}

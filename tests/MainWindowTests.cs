@@ -1,0 +1,74 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using Settings = Amazon1.Properties.Settings;
+
+namespace Amazon1.Tests
+{
+    /// <summary>メイン画面: 価格チェック開始と使用期限チェック、タイマーの停止・再開</summary>
+    public class MainWindowTests
+    {
+        static string Count(string table)
+        {
+            var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Path.Combine(T.ExeDir, "uremasse.mdb") + "\" \"select count(*) from " + table + "\"")
+            { RedirectStandardOutput = true, UseShellExecute = false });
+            string o = p.StandardOutput.ReadToEnd().Trim();
+            p.WaitForExit();
+            return o;
+        }
+
+        [Fact]
+        public void GoButtonStopsAtExpiryCheckWithoutRegistryEntry()
+        {
+            // 期限チェックが無ければ 1 件の出品が照会・出力されるだけのデータを用意する
+            T.ResetDb();
+            string dir = Path.Combine(Path.GetTempPath(), "mainwin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "catalog.txt"), "B000000001\t4900000000001\t本\t1500\tBook\thttp://img/1.jpg\t100\n");
+            File.WriteAllText(Path.Combine(dir, "offers.txt"), "B000000001\tUsed\tGood\t1200\t350\tMerchant\tA1\tShop\n");
+            File.WriteAllText(Path.Combine(dir, "listings.txt"), "SKU-1\tB000000001\n");
+            Environment.SetEnvironmentVariable("MWS_STANDIN_DATA", dir);
+            string input = Path.Combine(dir, "listing.txt"), output = Path.Combine(dir, "out.txt");
+            File.WriteAllText(input, "商品名\tx\tSKU\t価格\t数量\t5\t6\t7\tコンディション\t9\t10\t商品ID\t12\tfulfillment\r\n"
+                + "本\tx\tSKU-1\t1500\t1\t5\t6\t7\t3\t9\tB000000001\tB000000001\t12\tDEFAULT\r\n", System.Text.Encoding.GetEncoding("Shift_JIS"));
+            File.WriteAllText(output, "before");
+            var s = Settings.Default;
+            s.FileName = input; s.OutFileName = output; s.checkBoxTimer = "0"; s.checkBoxAutoDown = "0";
+            s.FBAZaikoDown = "0"; s.checkBoxAutoUp = "0"; s.radioButtonOutPut = "1";
+
+            using (var form = new Form1())
+            {
+                string shown = T.WithModalCloser(() => T.Call(form, "goButton_Click", form, EventArgs.Empty));
+
+                Assert.DoesNotContain("価格チェックが完了しました", shown);
+                Assert.Equal("0", Count("BatchSearch"));
+                using (var r = new StreamReader(new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    Assert.Equal("before", r.ReadToEnd());
+                var c = form.Controls;
+                Assert.True(c["goButton"].Enabled && c["settingButton"].Enabled && c["ButtonWriteFile"].Enabled && c["buttonSearch"].Enabled);
+                Assert.False(c["cancelButton"].Enabled);
+                Assert.False(((Timer)T.Get(form, "timer1")).Enabled);
+            }
+        }
+
+        [Fact]
+        public void StopAndRestartTimer()
+        {
+            using (var form = new Form1())
+            {
+                var timer = (Timer)T.Get(form, "timer1");
+                T.Call(form, "button2_Click", form, EventArgs.Empty);
+                Assert.True(timer.Enabled);
+                T.Call(form, "button3_Click", form, EventArgs.Empty);
+                Assert.False(timer.Enabled);
+                Assert.True((bool)T.Get(form, "canceled"));
+                T.Call(form, "button2_Click", form, EventArgs.Empty);
+                Assert.True(timer.Enabled);
+                Assert.False((bool)T.Get(form, "canceled"));
+                timer.Stop();
+            }
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Amazon1.Tests
+{
+    /// <summary>マーケットプレイス Web サービス (MWS_STANDIN_DATA のデータ) を使う仕事: レポートのダウンロードと商品 API</summary>
+    public class MarketplaceTests
+    {
+        /// <summary>stand-in のデータフォルダを作り、MWS_STANDIN_DATA に指定する</summary>
+        static string DataFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mws-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "reports"));
+            Environment.SetEnvironmentVariable("MWS_STANDIN_DATA", dir);
+            return dir;
+        }
+
+        static DataTable Rows(string sql)
+        {
+            Type oleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
+            object cn = Activator.CreateInstance(oleDb("OleDbConnection"));
+            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
+                + T.ExeDir + "\\uremasse.mdb;Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            object da = Activator.CreateInstance(oleDb("OleDbDataAdapter"), sql, cn);
+            var ds = new DataSet();
+            T.Call(da, "Fill", ds, "t");
+            return ds.Tables["t"];
+        }
+
+        [Fact]
+        public void Form8_DownloadsListingReportToFileAndStockReportIntoFBAZaiko()
+        {
+            T.ResetDb();
+            string dir = DataFolder();
+            Encoding sjis = Encoding.GetEncoding("Shift_JIS");
+            byte[] listing = sjis.GetBytes("item-name\tlisting-id\tseller-sku\tprice\r\n銀河鉄道の夜\t0101\tSKU-A\t1280\r\n");
+            File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_MERCHANT_LISTINGS_DATA_.txt"), listing);
+            File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_AFN_INVENTORY_DATA_.txt"), sjis.GetBytes(
+                "seller-sku\tfulfillment-channel-sku\tasin\tcondition-type\tWarehouse-Condition-code\tQuantity Available\r\n"
+                + "SKU-A\tX001\tB000000001\tUsedGood\tSELLABLE\t3\r\n"
+                + "SKU-B\tX002\tB000000002\tNewItem\tSELLABLE\tabc\r\n"
+                + "SKU-C\tX003\tB000000003\tNewItem\tSELLABLE\t0\r\n"));
+
+            var s = Properties.Settings.Default;
+            s.AWSAccessKeyID = "key"; s.HimituKey = "secret"; s.SyupinnsyaID = "seller"; s.MarketPlaceID = "A1VC38T7YXB528";
+            s.FileName = Path.Combine(dir, "listing.txt");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir; // 在庫レポートはカレントフォルダに書かれる
+            try
+            {
+                var f = new Form8();
+                ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
+                ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
+                T.WithModalCloser(() => T.Call(f, "buttonOK_Click", null, EventArgs.Empty));
+                Assert.Equal("コンプリート", ((Label)T.Get(f, "label_Syosai")).Text);
+                Assert.Equal("コンプリート", ((Label)T.Get(f, "label_FBAZaiko")).Text);
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+
+            // Form8 は出品詳細レポートのストリームを閉じないので、回収させてから読む
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(listing, File.ReadAllBytes(s.FileName));
+
+            // 数量が数字でない行は入らない
+            DataTable stock = Rows("select sku, asin, quantity from FBAZaiko order by sku");
+            Assert.Equal(2, stock.Rows.Count);
+            Assert.Equal("SKU-A|B000000001|3", string.Join("|", stock.Rows[0].ItemArray));
+            Assert.Equal("SKU-C|B000000003|0", string.Join("|", stock.Rows[1].ItemArray));
+        }
+
+        [Fact]
+        public void ProductAPI_BatchWithAnItemWithoutOffers_KeepsOtherItemsOffers()
+        {
+            T.ResetDb();
+            string dir = DataFolder();
+            File.WriteAllText(Path.Combine(dir, "catalog.txt"),
+                "B000000001\t4900000000001\t銀河鉄道の夜\t1500\tBook\thttp://img/1.jpg\t1200\n"
+                + "B000000002\t4900000000002\t風の又三郎\t\tBook\thttp://img/2.jpg\t\n"
+                + "B000000003\t4900000000003\t注文の多い料理店\t900\tBook\thttp://img/3.jpg\t55\n", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(dir, "listings.txt"), "SKU-1\tB000000001\nSKU-2\tB000000002\nSKU-3\tB000000003\n", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(dir, "offers.txt"),
+                "B000000001\tUsed\tGood\t1000\t350\tMerchant\tS1\t本屋A\n"
+                + "B000000001\tUsed\tVeryGood\t1100\t0\tAmazon\tS2\t本屋B\n"      // 送料込みでは一番安い
+                + "B000000001\tNew\tNew\t900\t0\tAmazon\tS3\t本屋C\n"             // 依頼のコンディションではない
+                + "B000000002\tNew\tNew\t2000\t0\tMerchant\tS1\t本屋A\n"          // 中古の出品なし
+                + "B000000003\tUsed\tAcceptable\t700\t80\tMerchant\tS4\t本屋D\n", Encoding.UTF8);
+            Properties.Settings.Default.PriceHousiki = "0";
+
+            var input = new string[10, 3];
+            for (int i = 0; i < 3; i++)
+            {
+                input[i, 0] = "B00000000" + (i + 1);
+                input[i, 1] = "SKU-" + (i + 1);
+                input[i, 2] = "2"; // 中古
+            }
+            var f = new Form1();
+            string[,] kekka = null;
+            string shown = T.WithModalCloser(() => kekka = (string[,])T.Call(f, "productAPI", (object)input));
+
+            Assert.Equal("", shown);
+            Assert.Equal(58, kekka.GetLength(1));
+            Assert.Equal("B000000001|銀河鉄道の夜|Book|1500|http://img/1.jpg|2|1|1200", Row(kekka, 0, 0, 8));
+            Assert.Equal("1100|VeryGood|本屋B|0|Amazon|1000|Good|本屋A|350|Merchant|0", Row(kekka, 0, 8, 11));
+            Assert.Equal("B000000002|風の又三郎|Book|0|http://img/2.jpg|0|1||0", Row(kekka, 1, 0, 9));
+            Assert.Equal("B000000003|注文の多い料理店|Book|900|http://img/3.jpg|1|0|55|700|Acceptable|本屋D|80|Merchant|0",
+                Row(kekka, 2, 0, 14));
+        }
+
+        static string Row(string[,] a, int row, int from, int count)
+        {
+            var cells = new string[count];
+            for (int c = 0; c < count; c++) cells[c] = a[row, from + c];
+            return string.Join("|", cells);
+        }
+    }
+}
