@@ -27,7 +27,7 @@ namespace Amazon1.Tests
             string dir = Path.Combine(Path.GetTempPath(), "mainwin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "catalog.txt"), "B000000001\t4900000000001\t本\t1500\tBook\thttp://img/1.jpg\t100\n");
-            File.WriteAllText(Path.Combine(dir, "offers.txt"), "B000000001\tUsed\tGood\t1200\t350\tMerchant\tA1\tShop\n");
+            File.WriteAllText(Path.Combine(dir, "offers.txt"), "B000000001\tUsed\tGood\t1200\t0\tMerchant\tA1\tShop\n");
             File.WriteAllText(Path.Combine(dir, "listings.txt"), "SKU-1\tB000000001\n");
             Environment.SetEnvironmentVariable("MWS_STANDIN_DATA", dir);
             string input = Path.Combine(dir, "listing.txt"), output = Path.Combine(dir, "out.txt");
@@ -35,14 +35,14 @@ namespace Amazon1.Tests
                 + "本\tx\tSKU-1\t1500\t1\t5\t6\t7\t3\t9\tB000000001\tB000000001\t12\tDEFAULT\r\n", System.Text.Encoding.GetEncoding("Shift_JIS"));
             File.WriteAllText(output, "before");
             var s = Settings.Default;
-            s.FileName = input; s.OutFileName = output; s.checkBoxTimer = "0"; s.checkBoxAutoDown = "0";
-            s.FBAZaikoDown = "0"; s.checkBoxAutoUp = "0"; s.radioButtonOutPut = "1";
+            foreach (System.Configuration.SettingsProperty p in s.Properties) s[p.Name] = p.DefaultValue; // 保存はしない
+            s.FileName = input; s.OutFileName = output; s.radioButtonOutPut = "1"; s.Syutoku = "http://127.0.0.1:9/";
 
             using (var form = new Form1())
             {
                 string shown = T.WithModalCloser(() => T.Call(form, "goButton_Click", form, EventArgs.Empty));
 
-                Assert.DoesNotContain("価格チェックが完了しました", shown);
+                Assert.StartsWith(form.Text + "|", shown); // mainSearch の catch のエラー表示 (見出しはフォームの Text)
                 Assert.Equal("0", Count("BatchSearch"));
                 using (var r = new StreamReader(new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                     Assert.Equal("before", r.ReadToEnd());
@@ -51,6 +51,7 @@ namespace Amazon1.Tests
                 Assert.False(c["cancelButton"].Enabled);
                 Assert.False(((Timer)T.Get(form, "timer1")).Enabled);
             }
+            GC.Collect(); GC.WaitForPendingFinalizers(); // catch で閉じられない接続と出力ファイルを放す
         }
 
         [Fact]

@@ -25,9 +25,11 @@ namespace Amazon1.Tests
             object cn = Activator.CreateInstance(oleDb("OleDbConnection"));
             cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
                 + T.ExeDir + "\\uremasse.mdb;Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            T.Call(cn, "Open");
             object da = Activator.CreateInstance(oleDb("OleDbDataAdapter"), sql, cn);
             var ds = new DataSet();
             T.Call(da, "Fill", ds, "t");
+            T.Call(cn, "Close");
             return ds.Tables["t"];
         }
 

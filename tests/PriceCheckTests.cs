@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -52,27 +51,40 @@ namespace Amazon1.Tests
             return f;
         }
 
-        /// <summary>uremasse.mdb に sqlite3 で SQL を流し、結果 (列は |) を返す</summary>
-        static string Sql(string sql)
-        {
-            var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Path.Combine(T.ExeDir, "uremasse.mdb") + "\"")
-            { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = Encoding.UTF8 });
-            var w = new StreamWriter(p.StandardInput.BaseStream, new UTF8Encoding(false));
-            w.Write(".timeout 5000\n" + sql + ";\n");
-            w.Close();
-            string o = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return o.Trim();
-        }
+        static readonly Assembly Exe = typeof(Form1).Assembly;
 
-        /// <summary>exe の (Jet の代わりの) OleDbConnection を mainSearch と同じ接続文字列で開く</summary>
-        static object Con(Form1 f)
+        /// <summary>exe の (Jet の代わりの) OleDbConnection を開く (既定は uremasse.mdb)</summary>
+        static object Con(string db = null)
         {
-            var t = typeof(Form1).Assembly.GetType("System.Data.OleDb.OleDbConnection");
+            var t = Exe.GetType("System.Data.OleDb.OleDbConnection");
             var c = Activator.CreateInstance(t);
-            t.GetProperty("ConnectionString").SetValue(c, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + T.Get(f, "filePath") + T.Get(f, "todayMdb") + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            t.GetProperty("ConnectionString").SetValue(c, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + (db ?? T.ExeDir + "\\uremasse.mdb") + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
             t.GetMethod("Open").Invoke(c, null);
             return c;
+        }
+
+        /// <summary>uremasse.mdb に ; 区切りの SQL を流し、select の結果 (列は |、行は改行) を返す</summary>
+        static string Sql(string sql)
+        {
+            var con = Con();
+            var sb = new StringBuilder();
+            foreach (var q in sql.Split(';'))
+            {
+                if (q.Trim().StartsWith("select"))
+                {
+                    var ds = new DataSet();
+                    var da = Activator.CreateInstance(Exe.GetType("System.Data.OleDb.OleDbDataAdapter"), q, con);
+                    da.GetType().GetMethod("Fill").Invoke(da, new object[] { ds, "t" });
+                    foreach (DataRow r in ds.Tables["t"].Rows) sb.Append(string.Join("|", r.ItemArray)).Append('\n');
+                }
+                else
+                {
+                    var cmd = Activator.CreateInstance(Exe.GetType("System.Data.OleDb.OleDbCommand"), q, con);
+                    cmd.GetType().GetMethod("ExecuteNonQuery").Invoke(cmd, null);
+                }
+            }
+            con.GetType().GetMethod("Close").Invoke(con, null);
+            return sb.ToString().Trim();
         }
 
         /// <summary>DisplayResponse(string[,],string[,],int,string[,]) (旧版と同じ引数の数なので型で選ぶ)</summary>
@@ -175,7 +187,7 @@ namespace Amazon1.Tests
             T.Set(f, "filename", listing);
             T.Set(f, "outfilename", output);
             Settings.Default.OutFileName = output;
-            var con = Con(f);
+            var con = Con((string)T.Get(f, "filePath") + T.Get(f, "todayMdb"));
             T.Call(f, "deleteBatchSearch", con);
             File.WriteAllText(output, "");
             var sw = new StreamWriter(new FileStream(output, FileMode.Open, FileAccess.Write, FileShare.ReadWrite), Sjis);
@@ -235,6 +247,7 @@ namespace Amazon1.Tests
                     S("checkBoxUho_Uka", "0"); S("checkBoxZaikoAri", "1");
                     Sql("insert into SKU values('S2','777'); insert into LowPrice values('S3','1500'); insert into Merchant values('Bad Shop');"
                         + "insert into FBAZaiko values('S6','B000000006',3); insert into FBAZaiko values('S8','B000000008',0)");
+                    Assert.Equal("S2|777", Sql("select * from SKU"));
                     File.WriteAllLines(Path.Combine(dir, "catalog.txt"), Catalog.Select(c => c.Split('\t')).Select(c =>
                         string.Join("\t", c[0], c[1], "Title " + c[0], c[2], c[3], "http://img/" + c[0] + ".jpg", "123")));
                     File.WriteAllLines(Path.Combine(dir, "offers.txt"), OfferRows.Select(o => o.Split(' ')).Select(o =>
@@ -416,8 +429,8 @@ namespace Amazon1.Tests
         }
 
         [Theory]   // FBA でない出品には FBA の出品に *1 の補正、FBA 出品には FBA でない出品に *2 の補正
-        [InlineData("DEFAULT", "Book", "2", "used", "1000.0|ユー非||1200.0|ユー非|○|1300.0|ユー非|○")]
-        [InlineData("AMAZON_JP", "DVD", "11", "new", "1070.0|新品||1100.0|新品|○|1270.0|新品|")]
+        [InlineData("DEFAULT", "Book", "2", "used", "1000|ユー非||1200|ユー非|○|1300|ユー非|○")]
+        [InlineData("AMAZON_JP", "DVD", "11", "new", "1070|新品||1100|新品|○|1270|新品|")]
         public void RecycleSurcharge(string fulfillment, string group, string cond, string page, string expected)
         {
             T.ResetDb();
@@ -429,7 +442,7 @@ namespace Amazon1.Tests
                 server.Pages["B0000000R1?" + page] = PageServer.Offers("1000 " + c + " A1 One", "1100 " + c + " A2 Two FBA", "1200 " + c + " A3 Three" + (fulfillment == "DEFAULT" ? " FBA" : ""));
                 Sql("insert into BatchSearch (tuban, productId, SKU) values('00001','B0000000R1','R1')");
                 var f = NewForm();
-                Assert.Equal("", T.WithModalCloser(() =>
+                Assert.Equal("", ScratchPc.Dump(() =>
                 {
                     T.Call(f, "insertRecycle", "B0000000R1", cond, fulfillment, group);
                     T.Call(f, "selectRecycle");

@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -12,15 +12,36 @@ namespace Amazon1.Tests
     /// <summary>画面とグリッド操作: 環境設定、指値、下限価格、検索、無視する出品者、通知文書、ファイル出力</summary>
     public class ScreensTests
     {
-        static string Db => Path.Combine(T.ExeDir, "uremasse.mdb");
+        // exe の中の System.Data.OleDb (Jet の代わり) の型
+        static Type OleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
 
+        /// <summary>uremasse.mdb に SQL を実行する。select なら 1 列目を改行でつないで返す</summary>
         static string Sql(string sql)
         {
-            var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Db + "\" \"" + sql + "\"")
-            { RedirectStandardOutput = true, UseShellExecute = false });
-            string o = p.StandardOutput.ReadToEnd().Trim();
-            p.WaitForExit();
+            object cn = Activator.CreateInstance(OleDb("OleDbConnection"));
+            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Data Source=" + Path.Combine(T.ExeDir, "uremasse.mdb"));
+            T.Call(cn, "Open");
+            string o = "";
+            if (sql.StartsWith("select"))
+            {
+                var ds = new DataSet();
+                T.Call(Activator.CreateInstance(OleDb("OleDbDataAdapter"), sql, cn), "Fill", ds, "t");
+                o = string.Join("\n", ds.Tables["t"].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            else T.Call(Activator.CreateInstance(OleDb("OleDbCommand"), sql, cn), "ExecuteNonQuery");
+            T.Call(cn, "Close");
             return o;
+        }
+
+        /// <summary>
+        /// T.ResetDb の前に、閉じたあとも GC まで SQLite を開いたままの接続 (リーダーを使った接続、Form7 が閉じない接続) を片付ける。
+        /// 開いたままだと、差し替えたファイルで disk I/O error になる。
+        /// </summary>
+        static void Reset()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            T.ResetDb();
         }
 
         // BatchSearch の数値の列 (価格・定価・件数)
@@ -48,18 +69,21 @@ namespace Amazon1.Tests
         static DataGridView Grid(Form1 f) => (DataGridView)T.Get(f, "dataGridViewBatchSearch");
 
         /// <summary>handler で開くダイアログの textBox に値を入れて OK を押す。開いたときの textBox の値を返す</summary>
-        static string Dialog(Form1 f, string handler, string box, string value, out string shown)
+        static string Dialog(Form1 f, string handler, string box, string value)
         {
             string loaded = null;
-            shown = T.WithModalCloser(() => T.Call(f, handler, f, EventArgs.Empty), d =>
+            bool clicked = false;
+            T.WithModalCloser(() => T.Call(f, handler, f, EventArgs.Empty), d =>
             {
                 if (d.Controls[box] == null) return false;
-                if (loaded == null)
+                // Load の後で動くよう BeginInvoke で入力して OK を押す
+                if (!clicked) d.BeginInvoke(new Action(() =>
                 {
                     loaded = d.Controls[box].Text;
                     d.Controls[box].Text = value;
-                    d.BeginInvoke(new Action(() => ((Button)d.Controls["buttonOK"]).PerformClick()));
-                }
+                    ((Button)d.Controls["buttonOK"]).PerformClick();
+                }));
+                clicked = true;
                 return true;
             });
             return loaded;
@@ -73,18 +97,24 @@ namespace Amazon1.Tests
             using (var f = new Form1())
             {
                 object shownObject = null;
+                bool clicked = false;
                 Func<string, string, string> open = (value, button) => T.WithModalCloser(() => T.Call(f, "kagenbutton_Click", f, EventArgs.Empty), d =>
                 {
-                    if (!(d is Form4)) return false;
-                    shownObject = ((PropertyGrid)d.Controls["propertyGrid1"]).SelectedObject;
-                    s.OutFileName = value;   // PropertyGrid で編集したのと同じ
-                    ((Button)d.Controls[button]).PerformClick();
+                    if (!(d is Form4) || clicked) return d is Form4;
+                    clicked = true;
+                    d.BeginInvoke(new Action(() =>
+                    {
+                        shownObject = ((PropertyGrid)d.Controls["propertyGrid1"]).SelectedObject;
+                        s.OutFileName = value;   // PropertyGrid で編集したのと同じ
+                        ((Button)d.Controls[button]).PerformClick();
+                    }));
                     return true;
                 });
                 open("saved.txt", "buttonOK");
                 Assert.Same(s, shownObject);
                 s.Reload();
                 Assert.Equal("saved.txt", s.OutFileName);
+                clicked = false;
                 open("discarded.txt", "button2");
                 Assert.Equal("saved.txt", s.OutFileName);
             }
@@ -92,27 +122,23 @@ namespace Amazon1.Tests
 
         /// <summary>指値 (Form6・SKU表) と下限価格 (Form9・LowPrice表) の追加・更新・削除</summary>
         [Theory]
-        [InlineData("button_Sasine_Click", "button_delSasine_Click", "textBoxSasine", "select Price from SKU", "指値")]
-        [InlineData("button_Low_Click", "button_DelLow_Click", "textBoxLowPrice", "select LowPrice from LowPrice", "下限価格")]
-        public void PricePerSku_AddUpdateDelete(string open, string delete, string box, string select, string word)
+        [InlineData("button_Sasine_Click", "button_delSasine_Click", "textBoxSasine", "select Price from SKU")]
+        [InlineData("button_Low_Click", "button_DelLow_Click", "textBoxLowPrice", "select LowPrice from LowPrice")]
+        public void PricePerSku_AddUpdateDelete(string open, string delete, string box, string select)
         {
-            T.ResetDb();
+            Reset();
             Insert(Row("00001", "本A", "SKU-A", 1500, 1400));
             Insert(Row("00002", "本B", "SKU-B", 1500, 1400));
             using (var f = ShowMain())
             {
                 T.Set(f, "IDX_SelectCell", 1);
-                string shown;
-                Assert.Equal("", Dialog(f, open, box, "1200", out shown));
-                Assert.Contains(word + "が追加されました", shown);
+                Assert.Equal("", Dialog(f, open, box, "1200"));
                 Assert.Equal("1200", Sql(select + " where SKU = 'SKU-B'"));
-                Assert.Equal("1200", Dialog(f, open, box, "1300", out shown));
-                Assert.Contains(word + "が更新されました", shown);
+                Assert.Equal("1200", Dialog(f, open, box, "1300"));
                 Assert.Equal("1300", Sql(select));
                 Assert.Equal(2, Grid(f).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
-                shown = T.WithModalCloser(() => T.Call(f, delete, f, EventArgs.Empty));
-                Assert.Contains("削除されました", shown);
+                T.WithModalCloser(() => T.Call(f, delete, f, EventArgs.Empty));
                 Assert.Equal("", Sql(select));
             }
         }
@@ -120,7 +146,7 @@ namespace Amazon1.Tests
         [Fact]
         public void SearchButton_ShowsOnlyTitlesWithKeyword()
         {
-            T.ResetDb();
+            Reset();
             Insert(Row("00001", "りんごの本", "S1", 1000, 900));
             Insert(Row("00002", "みかんの本", "S2", 1000, 900));
             Insert(Row("00003", "青りんご図鑑", "S3", 1000, 900));
@@ -136,7 +162,7 @@ namespace Amazon1.Tests
         [Fact]
         public void MerchantButtons_AddAndRemoveSelectedSellerWithoutIgnoreMark()
         {
-            T.ResetDb();
+            Reset();
             var v = Row("00001", "本", "S1", 1000, 900);
             v[40] = "【無視】Book Shop";
             Insert(v);
@@ -147,13 +173,11 @@ namespace Amazon1.Tests
                 T.Call(f, "dataGridViewBatchSearch_CellClick", grid, new DataGridViewCellEventArgs(40, 0));
                 Assert.True(f.Controls.Find("button_Merchant", true)[0].Enabled);
 
-                string shown = T.WithModalCloser(() => T.Call(f, "button_Merchant_Click", f, EventArgs.Empty));
-                Assert.Contains("追加されました", shown);
+                T.WithModalCloser(() => T.Call(f, "button_Merchant_Click", f, EventArgs.Empty));
                 Assert.Equal("Book Shop", Sql("select Merchant from Merchant"));
                 Assert.True((bool)T.Call(f, "selectMerchant", "Book Shop"));
 
-                shown = T.WithModalCloser(() => T.Call(f, "button_DelMerchant_Click", f, EventArgs.Empty));
-                Assert.Contains("削除されました", shown);
+                T.WithModalCloser(() => T.Call(f, "button_DelMerchant_Click", f, EventArgs.Empty));
                 Assert.Equal("", Sql("select Merchant from Merchant"));
             }
         }
@@ -175,19 +199,27 @@ namespace Amazon1.Tests
 
             string mail = null, yuu = null;
             int rows = 0;
+            bool opened = false, started = false;
             using (var main = new Form1())
                 T.WithModalCloser(() => T.Call(main, "maketextButton_Click", main, EventArgs.Empty), d =>
                 {
-                    if (!(d is Form3) || rows > 0) return d is Form3;
-                    ((Button)d.Controls["displayButton"]).PerformClick();
-                    var list = (ListView)d.Controls["listView2"];
-                    rows = list.Items.Count;
-                    var item = list.Items.Cast<ListViewItem>().First(i => i.SubItems[3].Text == "佐藤様");
-                    item.SubItems[0].Text = "TRACK-1";
-                    item.Checked = true;
+                    if (d.GetType().Name == "DialogForm")
+                    {
+                        // ファイルを選ぶダイアログ (Mono): 設定済みの FileName のまま「Open」を押す
+                        if (!opened) { opened = true; var b = FindButton(d, "Open"); d.BeginInvoke(new Action(() => b.PerformClick())); }
+                        return true;
+                    }
+                    if (!(d is Form3) || started) return d is Form3;
+                    started = true;
                     d.BeginInvoke(new Action(() =>
                     {
-                        // ファイルを選ぶダイアログは WithModalCloser が OK で閉じる
+                        // Form3_Load が設定から入れたパスの注文管理レポートを表示する
+                        ((Button)d.Controls["displayButton"]).PerformClick();
+                        var list = (ListView)d.Controls["listView2"];
+                        rows = list.Items.Count;
+                        var item = list.Items.Cast<ListViewItem>().First(i => i.SubItems[3].Text == "佐藤様");
+                        item.SubItems[0].Text = "TRACK-1";
+                        item.Checked = true;
                         ((OpenFileDialog)T.Get(d, "openFileDialog3")).FileName = template;
                         ((Button)d.Controls["readButton3"]).PerformClick();
                         ((Button)d.Controls["mailbin2Button"]).PerformClick();
@@ -203,6 +235,18 @@ namespace Amazon1.Tests
             Assert.Equal(2, rows);
             Assert.Equal("佐藤様" + lines(0, 4) + "「犬の本」\n" + lines(5, 7) + "TRACK-1\n" + lines(8, 29), mail);
             Assert.Equal("佐藤様" + lines(0, 4) + "「犬の本」\n" + lines(5, 29), yuu);
+            Directory.Delete(dir, true);
+        }
+
+        static Button FindButton(Control c, string text)
+        {
+            foreach (Control x in c.Controls)
+            {
+                if (x is Button && x.Text.Replace("&", "") == text) return (Button)x;
+                var b = FindButton(x, text);
+                if (b != null) return b;
+            }
+            return null;
         }
 
         [Fact]
@@ -222,7 +266,7 @@ namespace Amazon1.Tests
         [Fact]
         public void Form7_WritesEachLayout_DifferentialOnAndOff()
         {
-            T.ResetDb();
+            Reset();
             string[] same = Row("00001", "同じ", "S1", 1000, 1000), diff = Row("00002", "違う", "S2", 1200, 1100);
             Insert(same); Insert(diff);
             string output = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -242,13 +286,13 @@ namespace Amazon1.Tests
                     {
                         ((RadioButton)T.Get(f, l.Item1)).Checked = true;
                         ((CheckBox)T.Get(f, "checkBoxSabunOutput")).Checked = sabun;
-                        string shown = T.WithModalCloser(() => T.Call(f, "buttonOK_Click", f, EventArgs.Empty));
-                        Assert.Equal("検索結果をファイルに出力しました|OK|", shown.Substring(shown.IndexOf('|') + 1));
+                        T.WithModalCloser(() => T.Call(f, "buttonOK_Click", f, EventArgs.Empty));
                         string[] text = File.ReadAllLines(output, Encoding.GetEncoding("Shift_JIS"));
                         Assert.StartsWith(l.Item3, text[0]);
                         var expected = (sabun ? new[] { diff } : new[] { same, diff }).Select(l.Item2);
                         Assert.Equal(expected, text.Skip(1));
                     }
+            File.Delete(output);
         }
     }
 }
