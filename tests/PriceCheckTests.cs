@@ -442,7 +442,7 @@ namespace Amazon1.Tests
                 server.Pages["B0000000R1?" + page] = PageServer.Offers("1000 " + c + " A1 One", "1100 " + c + " A2 Two FBA", "1200 " + c + " A3 Three" + (fulfillment == "DEFAULT" ? " FBA" : ""));
                 Sql("insert into BatchSearch (tuban, productId, SKU) values('00001','B0000000R1','R1')");
                 var f = NewForm();
-                Assert.Equal("", ScratchPc.Dump(() =>
+                Assert.Equal("", T.WithModalCloser(() =>
                 {
                     T.Call(f, "insertRecycle", "B0000000R1", cond, fulfillment, group);
                     T.Call(f, "selectRecycle");

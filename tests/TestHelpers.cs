@@ -16,6 +16,9 @@ namespace Amazon1.Tests
         /// <summary>uremasse.mdb を空の状態に戻す</summary>
         public static void ResetDb()
         {
+            // 閉じられていない接続 (Form7 など) を先に片付ける
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             string db = Path.Combine(ExeDir, "uremasse.mdb");
             File.Delete(db + "-wal");
             File.Delete(db + "-shm");

@@ -1,29 +1,24 @@
 using System;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 namespace Amazon1.Tests
 {
     public class ScratchPc
     {
-        public static string Dump(Action a)
+        static string Try(string name, Action a)
         {
-            var sb = new System.Text.StringBuilder();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (!f.Modal) continue;
-                    foreach (var fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                        if (fi.FieldType == typeof(string)) sb.Append(fi.Name + "=" + fi.GetValue(f) + "\n");
-                    f.Close(); break;
-                }
-            };
-            timer.Start();
-            try { a(); } finally { timer.Stop(); }
-            return sb.ToString();
+            T.ResetDb();
+            try { a(); T.ResetDb(); var f = new Form1(); T.Call(f, "selectSKU", "x"); T.Call(f, "selectSKU", "x"); return name + " ok\n"; } catch (Exception e) { return name + " FAIL " + e.Message + "\n"; }
+        }
+        [Fact]
+        public void Leak()
+        {
+            var f = new Form1();
+            string r = "";
+            r += Try("selectSKU", () => T.Call(f, "selectSKU", "x"));
+            r += Try("insertRecycle", () => T.Call(f, "insertRecycle", "A", "1", "D", "Book"));
+            r += Try("deleteRecycle", () => T.Call(f, "deleteRecycle"));
+            r += Try("selectRecycleEmpty", () => T.Call(f, "selectRecycle"));
+            Assert.Equal("", r);
         }
     }
 }

@@ -22,6 +22,8 @@ namespace System.Data.OleDb
     public class OleDbConnection
     {
         internal SqliteConnection sqlite;
+        // 閉じるときに一緒に閉じるリーダー (Jet と同じく、接続を閉じればリーダーも閉じる)
+        internal List<OleDbDataReader> readers = new List<OleDbDataReader>();
 
         public string ConnectionString { get; set; }
 
@@ -54,6 +56,10 @@ namespace System.Data.OleDb
         {
             if (sqlite != null)
             {
+                foreach (OleDbDataReader r in readers.ToArray())
+                {
+                    r.Close();
+                }
                 sqlite.Close();
                 sqlite = null;
             }
@@ -155,7 +161,10 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader()
         {
-            return new OleDbDataReader(Prepare().ExecuteReader());
+            SqliteCommand cmd = Prepare();
+            var r = new OleDbDataReader(cmd.ExecuteReader(), cmd, Connection);
+            Connection.readers.Add(r);
+            return r;
         }
 
         // 引用符の外の @名前 と ? を順に @p0, @p1 … に置き換え、パラメータを位置で結び付ける
@@ -207,10 +216,14 @@ namespace System.Data.OleDb
     public class OleDbDataReader
     {
         private SqliteDataReader reader;
+        private SqliteCommand command;
+        private OleDbConnection connection;
 
-        internal OleDbDataReader(SqliteDataReader reader)
+        internal OleDbDataReader(SqliteDataReader reader, SqliteCommand command, OleDbConnection connection)
         {
             this.reader = reader;
+            this.command = command;
+            this.connection = connection;
         }
 
         public bool HasRows { get { return reader.HasRows; } }
@@ -223,6 +236,8 @@ namespace System.Data.OleDb
         public void Close()
         {
             reader.Close();
+            command.Dispose();
+            connection.readers.Remove(this);
         }
 
         internal int FieldCount { get { return reader.FieldCount; } }
