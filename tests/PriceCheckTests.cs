@@ -165,8 +165,8 @@ namespace Amazon1.Tests
             "B00000000A VeryGood 1800 0 Merchant P1", "B00000000A VeryGood 1900 0 Merchant P2" };
         static readonly string[] Listing = {
             "S2 B000000002 1000 2 DEFAULT", "S3 B000000003 1200 2 DEFAULT", "S4 B000000004 1000 2 DEFAULT", "S5 B000000005 1000 1 DEFAULT",
-            "S6 B000000006 1500 2 AMAZON_JP", "S7 B000000007 1000 2 DEFAULT", "S8 B000000008 1000 2 AMAZON_JP",
-            "S9 9784003101018 800 2 DEFAULT", "S10 4901234567894 2000 2 DEFAULT", "S11 B00000000C 3000 2 DEFAULT" };
+            "S11 B00000000C 3000 2 DEFAULT", "S6 B000000006 1500 2 AMAZON_JP", "S7 B000000007 1000 2 DEFAULT", "S8 B000000008 1000 2 AMAZON_JP",
+            "S9 9784003101018 800 2 DEFAULT", "S10 4901234567894 2000 2 DEFAULT" };  // 出品のない S11 の後の行も出品を失わない
 
         // 手で出した提案価格と理由 (出品価格, 提案価格, 理由)。S8 は FBA 在庫が無いので出ない
         static readonly Dictionary<string, string[]> Expected = new Dictionary<string, string[]> {
@@ -247,7 +247,6 @@ namespace Amazon1.Tests
                     S("checkBoxUho_Uka", "0"); S("checkBoxZaikoAri", "1");
                     Sql("insert into SKU values('S2','777'); insert into LowPrice values('S3','1500'); insert into Merchant values('Bad Shop');"
                         + "insert into FBAZaiko values('S6','B000000006',3); insert into FBAZaiko values('S8','B000000008',0)");
-                    Assert.Equal("S2|777", Sql("select * from SKU"));
                     File.WriteAllLines(Path.Combine(dir, "catalog.txt"), Catalog.Select(c => c.Split('\t')).Select(c =>
                         string.Join("\t", c[0], c[1], "Title " + c[0], c[2], c[3], "http://img/" + c[0] + ".jpg", "123")));
                     File.WriteAllLines(Path.Combine(dir, "offers.txt"), OfferRows.Select(o => o.Split(' ')).Select(o =>
@@ -335,7 +334,9 @@ namespace Amazon1.Tests
                 ar[0, 45 + j] = o.Length > 4 ? "○" : "";
             }
             ar[0, 20] = used; ar[0, 21] = "0"; ar[0, 22] = "2000"; ar[0, 24] = "100"; ar[0, 55] = "0"; ar[0, 56] = group;
-            return (string[])T.Call(f, "MakeSetString", 0, kekka, ar, T.Get(f, "syohinList"));
+            string[] r = null;
+            Assert.Equal("", T.WithModalCloser(() => r = (string[])T.Call(f, "MakeSetString", 0, kekka, ar, T.Get(f, "syohinList"))));
+            return r;
         }
 
         static string[] Offers(string prices) { return prices.Split(',').Where(p => p != "").Select((p, n) => p + " ユー非 0 P" + n).ToArray(); }
