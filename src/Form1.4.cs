@@ -479,36 +479,31 @@ namespace Amazon1 {
 
         private void button_Merchant_Click(object sender, EventArgs e) {
             //無視する出品者に追加
-            OleDbConnection con = new OleDbConnection();
-            string fullPath = filePath + todayMdb;
-            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
-            con.ConnectionString = Properties.Settings.Default.ConnectionString;
-            try {
-                con.Open();
-                OleDbCommand com = new OleDbCommand("insert into Merchant (Merchant) values (@Merchant)", con);
-                OleDbParameter ole1 = com.Parameters.Add("@Merchant", OleDbType.WChar, 200);
-                ole1.Value = selectedMerchantName();
-                com.ExecuteNonQuery();
-                con.Close();
-                MessageBox.Show("無視する出品者に追加されました");
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知addMerchant"); }
+            execMerchant("insert into Merchant (Merchant) values (@Merchant)", "無視する出品者に追加されました");
         }
 
         private void button_DelMerchant_Click(object sender, EventArgs e) {
             //無視する出品者から削除
+            execMerchant("delete from Merchant where Merchant = @Merchant", "無視する出品者から削除されました");
+        }
+
+        /// <summary>
+        /// 選択した出品者名を引数に Merchant 表へ sql を実行し、message を表示する。
+        /// </summary>
+        private void execMerchant(string sql, string message) {
             OleDbConnection con = new OleDbConnection();
             string fullPath = filePath + todayMdb;
             Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
             con.ConnectionString = Properties.Settings.Default.ConnectionString;
             try {
                 con.Open();
-                OleDbCommand com = new OleDbCommand("delete from Merchant where Merchant = @Merchant", con);
+                OleDbCommand com = new OleDbCommand(sql, con);
                 OleDbParameter ole1 = com.Parameters.Add("@Merchant", OleDbType.WChar, 200);
                 ole1.Value = selectedMerchantName();
                 com.ExecuteNonQuery();
                 con.Close();
-                MessageBox.Show("無視する出品者から削除されました");
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteMerchant"); }
+                MessageBox.Show(message);
+            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知execMerchant"); }
         }
 
         private void updateBatchSearch(string teianPrice, string tuban) {
