@@ -425,13 +425,7 @@ namespace Amazon1 {
             }
 
             //Form9を閉じた後にグリッドを読み直す
-            OleDbConnection con = new OleDbConnection();
-            string fullPath = filePath + todayMdb;
-            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
-            con.ConnectionString = Properties.Settings.Default.ConnectionString;
-            con.Open();
-            searchBatchSearch(con, "");
-            con.Close();
+            reloadBatchSearch("");
         }
 
         private void button_DelLow_Click(object sender, EventArgs e) {
@@ -457,12 +451,19 @@ namespace Amazon1 {
 
         private void buttonSearch_Click(object sender, EventArgs e) {
             //タイトルにキーワードを含む行だけをグリッドに表示する（空白なら全件）
+            reloadBatchSearch(textBoxSearch.Text);
+        }
+
+        /// <summary>
+        /// データベースに接続し、keyword を含む行でグリッドを読み直す。
+        /// </summary>
+        private void reloadBatchSearch(string keyword) {
             OleDbConnection con = new OleDbConnection();
             string fullPath = filePath + todayMdb;
             Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
             con.ConnectionString = Properties.Settings.Default.ConnectionString;
             con.Open();
-            searchBatchSearch(con, textBoxSearch.Text);
+            searchBatchSearch(con, keyword);
             con.Close();
         }
 
