@@ -9,29 +9,6 @@ namespace Amazon1.Tests
     /// <summary>uremasse.mdb の読み書き: Recycle の待ち行列と一括検索の結果表示</summary>
     public class DatabaseTests
     {
-        // exe の中の System.Data.OleDb (Jet の代わり) の型。テストからは名前で使う
-        static Type OleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
-
-        /// <summary>Form1 と同じ接続文字列で開いた接続</summary>
-        static object Open(Form1 f)
-        {
-            object cn = Activator.CreateInstance(OleDb("OleDbConnection"));
-            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                + T.Get(f, "filePath") + T.Get(f, "todayMdb") + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
-            T.Call(cn, "Open");
-            return cn;
-        }
-
-        static DataTable Rows(Form1 f, string sql)
-        {
-            object cn = Open(f);
-            object da = Activator.CreateInstance(OleDb("OleDbDataAdapter"), sql, cn);
-            var ds = new DataSet();
-            T.Call(da, "Fill", ds, "t");
-            T.Call(cn, "Close");
-            return ds.Tables["t"];
-        }
-
         [Fact]
         public void InsertRecycle_AlreadyQueuedAsin_IsSilentAndQueuedOnce()
         {
@@ -43,7 +20,7 @@ namespace Amazon1.Tests
                 T.Call(f, "insertRecycle", "B00TEST001", "2", "MFN", "Book");
             });
             Assert.Equal("", shown);
-            DataTable queue = Rows(f, "select * from Recycle");
+            DataTable queue = T.Rows("select * from Recycle");
             Assert.Single(queue.Rows);
             Assert.Equal("1", queue.Rows[0]["condition"]);
         }
@@ -54,7 +31,7 @@ namespace Amazon1.Tests
             T.ResetDb();
             var f = new Form1();
             f.Show();
-            object cn = Open(f);
+            object cn = T.Open();
             string shown = T.WithModalCloser(() =>
             {
                 string[] titles = { "ハリー・ポッターと賢者の石", "銀河鉄道の夜", "ハリー・ポッターと秘密の部屋" };

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -10,15 +9,6 @@ namespace Amazon1.Tests
     /// <summary>メイン画面: 価格チェック開始と使用期限チェック、タイマーの停止・再開</summary>
     public class MainWindowTests
     {
-        static string Count(string table)
-        {
-            var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + Path.Combine(T.ExeDir, "uremasse.mdb") + "\" \"select count(*) from " + table + "\"")
-            { RedirectStandardOutput = true, UseShellExecute = false });
-            string o = p.StandardOutput.ReadToEnd().Trim();
-            p.WaitForExit();
-            return o;
-        }
-
         [Fact]
         public void GoButtonStopsAtExpiryCheckWithoutRegistryEntry()
         {
@@ -43,7 +33,7 @@ namespace Amazon1.Tests
                 string shown = T.WithModalCloser(() => T.Call(form, "goButton_Click", form, EventArgs.Empty));
 
                 Assert.StartsWith(form.Text + "|", shown); // mainSearch の catch のエラー表示 (見出しはフォームの Text)
-                Assert.Equal("0", Count("BatchSearch"));
+                Assert.Equal(0, Convert.ToInt32(T.Rows("select count(*) from BatchSearch").Rows[0][0]));
                 using (var r = new StreamReader(new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                     Assert.Equal("before", r.ReadToEnd());
                 var c = form.Controls;

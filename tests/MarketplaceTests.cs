@@ -19,20 +19,6 @@ namespace Amazon1.Tests
             return dir;
         }
 
-        static DataTable Rows(string sql)
-        {
-            Type oleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
-            object cn = Activator.CreateInstance(oleDb("OleDbConnection"));
-            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                + T.ExeDir + "\\uremasse.mdb;Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
-            T.Call(cn, "Open");
-            object da = Activator.CreateInstance(oleDb("OleDbDataAdapter"), sql, cn);
-            var ds = new DataSet();
-            T.Call(da, "Fill", ds, "t");
-            T.Call(cn, "Close");
-            return ds.Tables["t"];
-        }
-
         [Fact]
         public void Form8_DownloadsListingReportToFileAndStockReportIntoFBAZaiko()
         {
@@ -69,7 +55,7 @@ namespace Amazon1.Tests
             Assert.Equal(listing, File.ReadAllBytes(s.FileName));
 
             // 数量が数字でない行は入らない
-            DataTable stock = Rows("select sku, asin, quantity from FBAZaiko order by sku");
+            DataTable stock = T.Rows("select sku, asin, quantity from FBAZaiko order by sku");
             Assert.Equal(2, stock.Rows.Count);
             Assert.Equal("SKU-A|B000000001|3", string.Join("|", stock.Rows[0].ItemArray));
             Assert.Equal("SKU-C|B000000003|0", string.Join("|", stock.Rows[1].ItemArray));

@@ -51,39 +51,21 @@ namespace Amazon1.Tests
             return f;
         }
 
-        static readonly Assembly Exe = typeof(Form1).Assembly;
-
-        /// <summary>exe の (Jet の代わりの) OleDbConnection を開く (既定は uremasse.mdb)</summary>
-        static object Con(string db = null)
-        {
-            var t = Exe.GetType("System.Data.OleDb.OleDbConnection");
-            var c = Activator.CreateInstance(t);
-            t.GetProperty("ConnectionString").SetValue(c, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + (db ?? T.ExeDir + "\\uremasse.mdb") + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
-            t.GetMethod("Open").Invoke(c, null);
-            return c;
-        }
-
         /// <summary>uremasse.mdb に ; 区切りの SQL を流し、select の結果 (列は |、行は改行) を返す</summary>
         static string Sql(string sql)
         {
-            var con = Con();
             var sb = new StringBuilder();
             foreach (var q in sql.Split(';'))
             {
                 if (q.Trim().StartsWith("select"))
                 {
-                    var ds = new DataSet();
-                    var da = Activator.CreateInstance(Exe.GetType("System.Data.OleDb.OleDbDataAdapter"), q, con);
-                    da.GetType().GetMethod("Fill").Invoke(da, new object[] { ds, "t" });
-                    foreach (DataRow r in ds.Tables["t"].Rows) sb.Append(string.Join("|", r.ItemArray)).Append('\n');
+                    foreach (DataRow r in T.Rows(q).Rows) sb.Append(string.Join("|", r.ItemArray)).Append('\n');
                 }
                 else
                 {
-                    var cmd = Activator.CreateInstance(Exe.GetType("System.Data.OleDb.OleDbCommand"), q, con);
-                    cmd.GetType().GetMethod("ExecuteNonQuery").Invoke(cmd, null);
+                    T.Exec(q);
                 }
             }
-            con.GetType().GetMethod("Close").Invoke(con, null);
             return sb.ToString().Trim();
         }
 
@@ -187,7 +169,7 @@ namespace Amazon1.Tests
             T.Set(f, "filename", listing);
             T.Set(f, "outfilename", output);
             Settings.Default.OutFileName = output;
-            var con = Con((string)T.Get(f, "filePath") + T.Get(f, "todayMdb"));
+            var con = T.Open();
             T.Call(f, "deleteBatchSearch", con);
             File.WriteAllText(output, "");
             var sw = new StreamWriter(new FileStream(output, FileMode.Open, FileAccess.Write, FileShare.ReadWrite), Sjis);

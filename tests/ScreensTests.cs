@@ -12,36 +12,11 @@ namespace Amazon1.Tests
     /// <summary>画面とグリッド操作: 環境設定、指値、下限価格、検索、無視する出品者、通知文書、ファイル出力</summary>
     public class ScreensTests
     {
-        // exe の中の System.Data.OleDb (Jet の代わり) の型
-        static Type OleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
-
         /// <summary>uremasse.mdb に SQL を実行する。select なら 1 列目を改行でつないで返す</summary>
         static string Sql(string sql)
         {
-            object cn = Activator.CreateInstance(OleDb("OleDbConnection"));
-            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Data Source=" + Path.Combine(T.ExeDir, "uremasse.mdb"));
-            T.Call(cn, "Open");
-            string o = "";
-            if (sql.StartsWith("select"))
-            {
-                var ds = new DataSet();
-                T.Call(Activator.CreateInstance(OleDb("OleDbDataAdapter"), sql, cn), "Fill", ds, "t");
-                o = string.Join("\n", ds.Tables["t"].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            }
-            else T.Call(Activator.CreateInstance(OleDb("OleDbCommand"), sql, cn), "ExecuteNonQuery");
-            T.Call(cn, "Close");
-            return o;
-        }
-
-        /// <summary>
-        /// T.ResetDb の前に、閉じたあとも GC まで SQLite を開いたままの接続 (リーダーを使った接続、Form7 が閉じない接続) を片付ける。
-        /// 開いたままだと、差し替えたファイルで disk I/O error になる。
-        /// </summary>
-        static void Reset()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            T.ResetDb();
+            if (!sql.StartsWith("select")) { T.Exec(sql); return ""; }
+            return string.Join("\n", T.Rows(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         // BatchSearch の数値の列 (価格・定価・件数)
@@ -126,7 +101,7 @@ namespace Amazon1.Tests
         [InlineData("button_Low_Click", "button_DelLow_Click", "textBoxLowPrice", "select LowPrice from LowPrice")]
         public void PricePerSku_AddUpdateDelete(string open, string delete, string box, string select)
         {
-            Reset();
+            T.ResetDb();
             Insert(Row("00001", "本A", "SKU-A", 1500, 1400));
             Insert(Row("00002", "本B", "SKU-B", 1500, 1400));
             using (var f = ShowMain())
@@ -146,7 +121,7 @@ namespace Amazon1.Tests
         [Fact]
         public void SearchButton_ShowsOnlyTitlesWithKeyword()
         {
-            Reset();
+            T.ResetDb();
             Insert(Row("00001", "りんごの本", "S1", 1000, 900));
             Insert(Row("00002", "みかんの本", "S2", 1000, 900));
             Insert(Row("00003", "青りんご図鑑", "S3", 1000, 900));
@@ -162,7 +137,7 @@ namespace Amazon1.Tests
         [Fact]
         public void MerchantButtons_AddAndRemoveSelectedSellerWithoutIgnoreMark()
         {
-            Reset();
+            T.ResetDb();
             var v = Row("00001", "本", "S1", 1000, 900);
             v[40] = "【無視】Book Shop";
             Insert(v);
@@ -266,7 +241,7 @@ namespace Amazon1.Tests
         [Fact]
         public void Form7_WritesEachLayout_DifferentialOnAndOff()
         {
-            Reset();
+            T.ResetDb();
             string[] same = Row("00001", "同じ", "S1", 1000, 1000), diff = Row("00002", "違う", "S2", 1200, 1100);
             Insert(same); Insert(diff);
             string output = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N") + ".txt");

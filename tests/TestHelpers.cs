@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,37 @@ namespace Amazon1.Tests
             File.Delete(db + "-wal");
             File.Delete(db + "-shm");
             File.Copy(Path.Combine(ExeDir, "uremasse.empty"), db, true);
+        }
+
+        // exe の中の System.Data.OleDb (Jet の代わり) の型。テストからは名前で使う
+        static Type OleDb(string name) => typeof(Form1).Assembly.GetType("System.Data.OleDb." + name);
+
+        /// <summary>Form1 と同じ接続文字列で uremasse.mdb への接続を開く</summary>
+        public static object Open()
+        {
+            object cn = Activator.CreateInstance(OleDb("OleDbConnection"));
+            cn.GetType().GetProperty("ConnectionString").SetValue(cn, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
+                + ExeDir + "\\uremasse.mdb;Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            Call(cn, "Open");
+            return cn;
+        }
+
+        /// <summary>select の結果</summary>
+        public static DataTable Rows(string sql)
+        {
+            object cn = Open();
+            var ds = new DataSet();
+            Call(Activator.CreateInstance(OleDb("OleDbDataAdapter"), sql, cn), "Fill", ds, "t");
+            Call(cn, "Close");
+            return ds.Tables["t"];
+        }
+
+        /// <summary>select 以外の SQL を実行する</summary>
+        public static void Exec(string sql)
+        {
+            object cn = Open();
+            Call(Activator.CreateInstance(OleDb("OleDbCommand"), sql, cn), "ExecuteNonQuery");
+            Call(cn, "Close");
         }
 
         public static object Call(object target, string name, params object[] args)
