@@ -172,7 +172,7 @@ namespace Amazon1
                 #endregion
                 #region 出力ファイルの準備
                 //出力ファイルの読み込み
-                System.IO.FileStream fsOutputFile = new System.IO.FileStream(outfilename, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                System.IO.FileStream fsOutputFile = new System.IO.FileStream(outfilename, System.IO.FileMode.Truncate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
                 // The input file is opened a second time for the per-batch pass. cnt2 from the
                 // first pass only sets the progress bar range.
                 System.IO.StreamReader srInputFile = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));

@@ -366,19 +366,20 @@ namespace Amazon1
                 //_GET_MERCHANT_LISTINGS_DATA_　の情報を　ファイルに出力する
                 if (reportType == "_GET_MERCHANT_LISTINGS_DATA_")
                 {
-                    // OpenOrCreate does not truncate, so a shorter report leaves the tail of an
-                    // older, longer file in place. This stream is never closed here.
-                    request3.Report = (Stream)File.Open(Properties.Settings.Default.FileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // Create truncates, so an earlier, longer file leaves nothing behind. The stream
+                    // is closed after the download so the price check can open the file.
+                    request3.Report = (Stream)File.Open(Properties.Settings.Default.FileName, FileMode.Create, FileAccess.ReadWrite);
 
                     GetReportSample.InvokeGetReport(service, request3);
+                    request3.Report.Close();
 
                 }
                 //_GET_AFN_INVENTORY_DATA_　の情報を　ファイルに出力する
                 else if (reportType == "_GET_AFN_INVENTORY_DATA_")
                 {
                     // The stock report goes to a file named after report_name, in the current
-                    // working directory.
-                    request3.Report = (Stream)File.Open(report_name + ".txt", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // working directory. Create truncates an earlier, longer file.
+                    request3.Report = (Stream)File.Open(report_name + ".txt", FileMode.Create, FileAccess.ReadWrite);
 
                     GetReportSample.InvokeGetReport(service, request3);
                     // Reading starts from the stream's current position, so it sees only what the

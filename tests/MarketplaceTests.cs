@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -25,40 +26,46 @@ namespace Amazon1.Tests
             T.ResetDb();
             string dir = DataFolder();
             Encoding sjis = Encoding.GetEncoding("Shift_JIS");
-            byte[] listing = sjis.GetBytes("item-name\tlisting-id\tseller-sku\tprice\r\n銀河鉄道の夜\t0101\tSKU-A\t1280\r\n");
-            File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_MERCHANT_LISTINGS_DATA_.txt"), listing);
-            File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_AFN_INVENTORY_DATA_.txt"), sjis.GetBytes(
-                "seller-sku\tfulfillment-channel-sku\tasin\tcondition-type\tWarehouse-Condition-code\tQuantity Available\r\n"
-                + "SKU-A\tX001\tB000000001\tUsedGood\tSELLABLE\t3\r\n"
-                + "SKU-B\tX002\tB000000002\tNewItem\tSELLABLE\tabc\r\n"
-                + "SKU-C\tX003\tB000000003\tNewItem\tSELLABLE\t0\r\n"));
-
             var s = Properties.Settings.Default;
             s.AWSAccessKeyID = "key"; s.HimituKey = "secret"; s.SyupinnsyaID = "seller"; s.MarketPlaceID = "A1VC38T7YXB528";
             s.FileName = Path.Combine(dir, "listing.txt");
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir; // 在庫レポートはカレントフォルダに書かれる
-            try
+            const string stockHeader = "seller-sku\tfulfillment-channel-sku\tasin\tcondition-type\tWarehouse-Condition-code\tQuantity Available\r\n";
+            // 二つのレポートを書いてダウンロードし、出品詳細レポートのファイルがそのレポートだけを持つことを確かめる。出た通知を返す
+            Func<string, string, string> download = (listingText, stockRows) =>
             {
-                var f = new Form8();
-                ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
-                ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
-                T.WithModalCloser(() => T.Call(f, "buttonOK_Click", null, EventArgs.Empty));
-                Assert.Equal("コンプリート", ((Label)T.Get(f, "label_Syosai")).Text);
-                Assert.Equal("コンプリート", ((Label)T.Get(f, "label_FBAZaiko")).Text);
-            }
-            finally { Environment.CurrentDirectory = cwd; }
-
-            // Form8 は出品詳細レポートのストリームを閉じないので、回収させてから読む
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Assert.Equal(listing, File.ReadAllBytes(s.FileName));
+                byte[] listing = sjis.GetBytes(listingText);
+                File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_MERCHANT_LISTINGS_DATA_.txt"), listing);
+                File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_AFN_INVENTORY_DATA_.txt"), sjis.GetBytes(stockHeader + stockRows));
+                string cwd = Environment.CurrentDirectory, shown;
+                Environment.CurrentDirectory = dir; // 在庫レポートはカレントフォルダに書かれる
+                try
+                {
+                    var f = new Form8();
+                    ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
+                    ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
+                    shown = T.WithModalCloser(() => T.Call(f, "buttonOK_Click", null, EventArgs.Empty));
+                    Assert.Equal("コンプリート", ((Label)T.Get(f, "label_Syosai")).Text);
+                    Assert.Equal("コンプリート", ((Label)T.Get(f, "label_FBAZaiko")).Text);
+                }
+                finally { Environment.CurrentDirectory = cwd; }
+                Assert.Equal(listing, File.ReadAllBytes(s.FileName));
+                return shown;
+            };
+            download("item-name\tlisting-id\tseller-sku\tprice\r\n銀河鉄道の夜\t0101\tSKU-A\t1280\r\n風の又三郎\t0102\tSKU-B\t980\r\n",
+                "SKU-A\tX001\tB000000001\tUsedGood\tSELLABLE\t3\r\n"
+                + "SKU-B\tX002\tB000000002\tNewItem\tSELLABLE\tabc\r\n"
+                + "SKU-C\tX003\tB000000003\tNewItem\tSELLABLE\t0\r\n"
+                + "SKU-D\tX004\tB000000004\tNewItem\tSELLABLE\t5\r\n");
 
             // 数量が数字でない行は入らない
             DataTable stock = T.Rows("select sku, asin, quantity from FBAZaiko order by sku");
-            Assert.Equal(2, stock.Rows.Count);
+            Assert.Equal(3, stock.Rows.Count);
             Assert.Equal("SKU-A|B000000001|3", string.Join("|", stock.Rows[0].ItemArray));
             Assert.Equal("SKU-C|B000000003|0", string.Join("|", stock.Rows[1].ItemArray));
+
+            // 二度目のレポートが短くても、前のファイルの残りは残らない
+            Assert.Equal("", download("item-name\tlisting-id\tseller-sku\tprice\r\n", "SKU-E\tX005\tB000000005\tNewItem\tSELLABLE\t1\r\n"));
+            Assert.Equal("SKU-E|B000000005|1", string.Join("\n", T.Rows("select sku, asin, quantity from FBAZaiko").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }
 
         [Fact]

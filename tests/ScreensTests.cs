@@ -69,6 +69,10 @@ namespace Amazon1.Tests
         {
             var s = Settings.Default;
             s.OutFileName = "before.txt"; s.Save();
+            // 新しいプロファイルと同じにする: 保存した設定ファイルを消し、既定値を読み込む (代入されていない値も保存で失われない)
+            foreach (string file in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+                if (file.Contains("Amazon1")) File.Delete(file);
+            s.Reload();
             using (var f = new Form1())
             {
                 object shownObject = null;
@@ -89,6 +93,8 @@ namespace Amazon1.Tests
                 Assert.Same(s, shownObject);
                 s.Reload();
                 Assert.Equal("saved.txt", s.OutFileName);
+                Assert.Equal("1", s.Minus);
+                Assert.Equal("http://www.amazon.co.jp/gp/offer-listing/", s.Syutoku);
                 clicked = false;
                 open("discarded.txt", "button2");
                 Assert.Equal("saved.txt", s.OutFileName);

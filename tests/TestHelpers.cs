@@ -81,7 +81,7 @@ namespace Amazon1.Tests
         }
 
         /// <summary>
-        /// action の間に開いたモーダルのメッセージボックス・ダイアログを閉じる。閉じたフォームの文字列を返す。
+        /// action の間に開いたモーダルのメッセージボックス・ダイアログを閉じる。閉じたフォームの文字列 (メッセージボックスは本文も) を返す。
         /// </summary>
         public static string WithModalCloser(Action action, Func<Form, bool> onDialog = null)
         {
@@ -96,6 +96,8 @@ namespace Amazon1.Tests
                     if (before.Contains(f) || !f.Modal) continue;
                     if (onDialog != null && !f.GetType().Name.Contains("MessageBox") && onDialog(f)) continue;
                     texts.Append(f.Text).Append('|');
+                    var message = f.GetType().GetField("msgbox_text", All); // Mono のメッセージボックスの本文
+                    if (message != null) texts.Append(message.GetValue(f)).Append('|');
                     foreach (Control c in f.Controls) texts.Append(c.Text).Append('|');
                     f.DialogResult = DialogResult.OK;
                     f.Close();
