@@ -130,7 +130,7 @@ namespace Amazon1
                         }
                         else if (radioButtonGamen.Checked)
                         {
-                            // Keep identical to WriteGamen. The table must have at least 65
+                            // Keep identical to WriteGamen. The table must have at least 66
                             // columns, or indexing throws and the error is reported by the catch
                             // below.
                             writetext.WriteLine(DRow[0] + "\t" + DRow[1] + "\t" + DRow[2] + "\t" + DRow[3]
@@ -149,7 +149,7 @@ namespace Amazon1
                                                + "\t" + DRow[52] + "\t" + DRow[53] + "\t" + DRow[54] + "\t" + DRow[55]
                                                + "\t" + DRow[56] + "\t" + DRow[57] + "\t" + DRow[58] + "\t" + DRow[59]
                                                + "\t" + DRow[60] + "\t" + DRow[61] + "\t" + DRow[62] + "\t" + DRow[63]
-                                               + "\t" + DRow[64]);
+                                               + "\t" + DRow[64] + "\t" + DRow[65]);
                         }
                         else
                         {
@@ -192,7 +192,7 @@ namespace Amazon1
         //画面出力項目と同じ
         private void WriteGamen(DataRow DRow, StreamWriter writetext)
         {
-            // All 65 columns are written in table order, one field for each header name in the
+            // All 66 columns are written in table order, one field for each header name in the
             // screen layout.
             writetext.WriteLine(DRow[0] + "\t" + DRow[1] + "\t" + DRow[2] + "\t" + DRow[3]
                                                + "\t" + DRow[4] + "\t" + DRow[5] + "\t" + DRow[6] + "\t" + DRow[7]
@@ -210,7 +210,7 @@ namespace Amazon1
                                                + "\t" + DRow[52] + "\t" + DRow[53] + "\t" + DRow[54] + "\t" + DRow[55]
                                                + "\t" + DRow[56] + "\t" + DRow[57] + "\t" + DRow[58] + "\t" + DRow[59]
                                                + "\t" + DRow[60] + "\t" + DRow[61] + "\t" + DRow[62] + "\t" + DRow[63]
-                                               + "\t" + DRow[64]);
+                                               + "\t" + DRow[64] + "\t" + DRow[65]);
         }
 
         private void Form7_Load_1(object sender, EventArgs e)

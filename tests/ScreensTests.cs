@@ -256,7 +256,7 @@ namespace Amazon1.Tests
             // 中古数・新品数は tyukoSu (31) と sinpinSu (32)
             Func<string[], string> def = v => v[1] + "\t\t" + v[2] + "\t" + v[3] + "\t" + v[5] + "\t" + v[4] + "\t" + v[6] + "\t310\t320\t\t\t350\t\t";
             Func<string[], string> up = v => v[3] + "\t" + v[6] + "\t";
-            Func<string[], string> gamen = v => string.Join("\t", v.Take(65));
+            Func<string[], string> gamen = v => string.Join("\t", v);
             var layouts = new[] {
                 Tuple.Create("radioButtonDefault", def, "商品ID\tproduct-id-type"),
                 Tuple.Create("radioButtonUpLoad", up, "sku\tprice\tquantity"),
