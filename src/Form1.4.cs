@@ -105,7 +105,7 @@ namespace Amazon1 {
                             // The second and third offers are read only when the used count says
                             // they exist, since indexing Offer past its length throws.
                             if (_totalUsed>=2) {
-                                if (!((response.Items[0].Item[0].Offers.Offer[1]).ToString().Equals(null))) {
+                                if (response.Items[0].Item[0].Offers.Offer.Length > 1) {
                                     if (!string.IsNullOrEmpty(response.Items[0].Item[0].Offers.Offer[1].OfferListing[0].Price.Amount)) {
                                         joutaiAkaji2 = int.Parse(response.Items[0].Item[0].Offers.Offer[1].OfferListing[0].Price.Amount);
                                     } else {
@@ -116,9 +116,10 @@ namespace Amazon1 {
                                 }
                              }
 
-                            // With fewer than three used offers the third price is taken as the
-                            // first, making joutaiHanteiSa2 equal to saikouka minus joutaiAkaji2.
-                            if (_totalUsed >= 3) {
+                            // With fewer than three used offers (or fewer than three returned) the
+                            // third price is taken as the first, making joutaiHanteiSa2 equal to
+                            // saikouka minus joutaiAkaji2.
+                            if (_totalUsed >= 3 && response.Items[0].Item[0].Offers.Offer.Length > 2) {
                                 if (!string.IsNullOrEmpty(response.Items[0].Item[0].Offers.Offer[2].OfferListing[0].Price.Amount)) {
                                     joutaiAkaji3 = int.Parse(response.Items[0].Item[0].Offers.Offer[2].OfferListing[0].Price.Amount);
                                 } else {
@@ -247,9 +248,8 @@ namespace Amazon1 {
                         }
                     }
                 }
-                // _price starts as "" and is never set to null, so this fallback does not run;
-                // with no items the returned price is "".
-                if (_price == null) {
+                // _price stays "" when no item was returned; the current price is returned then.
+                if (_price == "") {
                     _price = price.ToString();
                 }
                 data[0] = _price;
@@ -335,11 +335,18 @@ namespace Amazon1 {
         }
 
         private void dataGridViewBatchSearch_CellContentClick(object sender, DataGridViewCellEventArgs e) {
+           //行のない表の見出しのクリックでは選択行がない
+           if (dataGridViewBatchSearch.CurrentRow == null) {
+               return;
+           }
            IDX_SelectCell = dataGridViewBatchSearch.CurrentRow.Index;
         }
 
         private void dataGridViewBatchSearch_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             //指し値最安値登録
+            if (dataGridViewBatchSearch.CurrentRow == null) {
+                return;
+            }
             IDX_SelectCell = dataGridViewBatchSearch.CurrentRow.Index;
             // Column 1 of the selected row is handed to Form5 through the saved ItemURL setting.
             Properties.Settings.Default.ItemURL = dataGridViewBatchSearch[1, IDX_SelectCell].Value.ToString();
@@ -377,12 +384,14 @@ namespace Amazon1 {
             Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
             con.ConnectionString = Properties.Settings.Default.ConnectionString;
 
-             // Open and close are outside any try, so a failure here propagates and leaves the
-             // connection open.
+             // A failure in the reload still propagates, but the finally closes the connection.
              con.Open();
             string searchWord ="";
+            try {
              searchBatchSearch(con, searchWord);
+            } finally {
              con.Close();
+            }
         }
 
         private void button_delSasine_Click(object sender, EventArgs e) {
@@ -405,10 +414,9 @@ namespace Amazon1 {
                 OleDbParameter ole1 = com.Parameters.Add("@SKU", OleDbType.VarChar, 50);
                 ole1.Value = sku;
                 com.ExecuteNonQuery();
-                // On failure the error is shown and Close is not reached.
                 con.Close();
                 MessageBox.Show("指し値設定が削除されました");
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteSKU"); }                  
+            } catch (Exception ex) { con.Close(); MessageBox.Show(ex.Message, "通知deleteSKU"); }                  
             }
 
         private void button_Low_Click(object sender, EventArgs e) {
@@ -446,7 +454,7 @@ namespace Amazon1 {
                 com.ExecuteNonQuery();
                 con.Close();
                 MessageBox.Show("下限価格設定が削除されました");
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知deleteLowPrice"); }
+            } catch (Exception ex) { con.Close(); MessageBox.Show(ex.Message, "通知deleteLowPrice"); }
         }
 
         private void buttonSearch_Click(object sender, EventArgs e) {
@@ -463,8 +471,11 @@ namespace Amazon1 {
             Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
             con.ConnectionString = Properties.Settings.Default.ConnectionString;
             con.Open();
-            searchBatchSearch(con, keyword);
-            con.Close();
+            try {
+                searchBatchSearch(con, keyword);
+            } finally {
+                con.Close();
+            }
         }
 
         /// <summary>
@@ -504,7 +515,7 @@ namespace Amazon1 {
                 com.ExecuteNonQuery();
                 con.Close();
                 MessageBox.Show(message);
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知execMerchant"); }
+            } catch (Exception ex) { con.Close(); MessageBox.Show(ex.Message, "通知execMerchant"); }
         }
 
         private void updateBatchSearch(string teianPrice, string tuban) {
@@ -532,7 +543,7 @@ namespace Amazon1 {
 
                 con.Close();
 
-            } catch (Exception ex) { MessageBox.Show(ex.Message, "通知"); }
+            } catch (Exception ex) { con.Close(); MessageBox.Show(ex.Message, "通知"); }
 
         }
     }

@@ -965,7 +965,12 @@ namespace Amazon1
 		private void dataGridViewBatchSearch_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// Row and column are read from CurrentRow and CurrentCell rather than from e. They are
-			// stored in the fields whatever column was clicked, before the column test.
+			// stored in the fields whatever column was clicked, before the column test. A header
+			// click on a grid with no rows has no current row, and changes nothing.
+			if (this.dataGridViewBatchSearch.CurrentRow == null)
+			{
+				return;
+			}
 			this.IDX_SelectCell = this.dataGridViewBatchSearch.CurrentRow.Index;
 			this.IDX_SelectCell_Col = this.dataGridViewBatchSearch.CurrentCell.ColumnIndex;
 			// The ten seller columns sit three apart, from 37 to 64. These indexes are positional.

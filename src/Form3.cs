@@ -50,6 +50,7 @@ namespace Amazon1
                 listViewStr[3] = strSV[15];
                 listView2.Items.Add(new ListViewItem(listViewStr));
             }
+            sr2.Close();
         }
 
         /// <summary>
@@ -166,6 +167,7 @@ namespace Amazon1
                     mailtextString[j] = s1;
                     j++;
                 }
+                sr2.Close();
             }
         }
 
@@ -250,6 +252,7 @@ namespace Amazon1
                     listViewStr[3] = strSV[15];
                     listView2.Items.Add(new ListViewItem(listViewStr));
                 }
+                sr2.Close();
             }
         }
 

@@ -92,6 +92,7 @@ namespace Amazon1
 
             catch (Exception e)
             {
+                connection1.Close();
                 MessageBox.Show(e.Message, "通知 selectSKU");
             }
 
@@ -163,6 +164,7 @@ namespace Amazon1
 
             catch (Exception e)
             {
+                connection1.Close();
                 MessageBox.Show(e.Message, "通知");
             }
         }
@@ -209,6 +211,7 @@ namespace Amazon1
 
             catch (Exception e)
             {
+                connection1.Close();
                 MessageBox.Show(e.Message, "通知");
             }
         }

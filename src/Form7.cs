@@ -24,8 +24,8 @@ namespace Amazon1
             string setFileName = Amazon1.Properties.Settings.Default.OutFileName;
 
             // The file is opened before the database is read and without a using block. If the
-            // connection or the query fails, the file is left with only a header line, and the
-            // completion message is still shown.
+            // connection or the query fails, the file is left with only a header line, and only
+            // the error is shown.
             StreamWriter writetext = new StreamWriter(setFileName, false, Encoding.GetEncoding("Shift_JIS"));
 
             // The header is chosen from the same radio buttons that choose the row writer, so any
@@ -163,12 +163,18 @@ namespace Amazon1
                 // Rows written before the failure stay in the file, so a partial export is
                 // possible.
                 MessageBox.Show(err.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                writetext.Close();
+                return;
+            }
+            finally
+            {
+                Cone.Close();
             }
 
             //ファイルを閉じる
             writetext.Close();
 
-            // This message is shown whether or not an exception happened.
+            // This message is shown only when the export finished without an exception.
             MessageBox.Show("検索結果をファイルに出力しました");
         }
 

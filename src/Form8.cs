@@ -200,6 +200,7 @@ namespace Amazon1
             }
             catch (Exception e)
             {
+                connection1.Close();
                 // These two messages match the exception text only as the Japanese-language
                 // runtime and Jet provider word it. A row with a non-numeric quantity or a
                 // duplicate key is skipped silently; any other error is shown once per row.
@@ -260,7 +261,7 @@ namespace Amazon1
         /// <summary>
         /// Requests one report, polls until it is ready, then saves it to a file. For the stock
         /// report it also reloads the FBAZaiko table from that file. The UI thread is blocked for
-        /// the whole wait.
+        /// the whole wait; only the status labels are painted during it.
         /// </summary>
         internal void DownReport(string reportType)
         {
@@ -320,10 +321,16 @@ namespace Amazon1
 
             // result[0] holds the processing status and result[1] the report ID. The 5-second
             // sleep comes before each poll, so the first check happens 5 seconds in. With the num
-            // == 100 cap, the wait ends after about 101 polls, roughly 8.5 minutes.
+            // == 100 cap, the wait ends after about 101 polls, roughly 8.5 minutes. Both status
+            // labels are painted again every 0.1 seconds of the sleep, so the status shows.
             while (result[0] != "_DONE_")
             {
-                System.Threading.Thread.Sleep(5000);
+                for (int wait = 0; wait < 50; wait++)
+                {
+                    label_Syosai.Refresh();
+                    label_FBAZaiko.Refresh();
+                    System.Threading.Thread.Sleep(100);
+                }
                 result = MarketplaceWebService.Samples.GetReportRequestListSample.InvokeGetReportRequestList(service, request2);
 
 

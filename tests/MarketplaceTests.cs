@@ -36,16 +36,30 @@ namespace Amazon1.Tests
                 byte[] listing = sjis.GetBytes(listingText);
                 File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_MERCHANT_LISTINGS_DATA_.txt"), listing);
                 File.WriteAllBytes(Path.Combine(dir, "reports", "_GET_AFN_INVENTORY_DATA_.txt"), sjis.GetBytes(stockHeader + stockRows));
-                string cwd = Environment.CurrentDirectory, shown;
+                string cwd = Environment.CurrentDirectory, shown, seen = "";
                 Environment.CurrentDirectory = dir; // 在庫レポートはカレントフォルダに書かれる
                 try
                 {
                     var f = new Form8();
-                    ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
-                    ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
-                    shown = T.WithModalCloser(() => T.Call(f, "buttonOK_Click", null, EventArgs.Empty));
+                    bool started = false;
+                    // 待つ間も画面が描き直され、状態の表示が見える
+                    var status = (Label)T.Get(f, "label_Syosai");
+                    status.Paint += (o, e) => seen += status.Text + "|";
+                    shown = T.WithModalCloser(() => f.ShowDialog(), d =>
+                    {
+                        if (d != f) return false;
+                        if (!started) d.BeginInvoke(new Action(() =>
+                        {
+                            ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
+                            ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
+                            ((Button)T.Get(f, "buttonOK")).PerformClick();
+                        }));
+                        started = true;
+                        return true;
+                    });
                     Assert.Equal("コンプリート", ((Label)T.Get(f, "label_Syosai")).Text);
                     Assert.Equal("コンプリート", ((Label)T.Get(f, "label_FBAZaiko")).Text);
+                    Assert.Contains("作成中", seen);
                 }
                 finally { Environment.CurrentDirectory = cwd; }
                 Assert.Equal(listing, File.ReadAllBytes(s.FileName));

@@ -144,6 +144,11 @@ namespace Amazon1.Tests
         public void MerchantButtons_AddAndRemoveSelectedSellerWithoutIgnoreMark()
         {
             T.ResetDb();
+            using (var empty = ShowMain())   // 行のない表の見出しのクリック・ダブルクリックは何もしない
+            {
+                T.Call(empty, "dataGridViewBatchSearch_CellClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
+                T.Call(empty, "dataGridViewBatchSearch_CellDoubleClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
+            }
             var v = Row("00001", "本", "S1", 1000, 900);
             v[40] = "【無視】Book Shop";
             Insert(v);
@@ -268,6 +273,7 @@ namespace Amazon1.Tests
                         ((RadioButton)T.Get(f, l.Item1)).Checked = true;
                         ((CheckBox)T.Get(f, "checkBoxSabunOutput")).Checked = sabun;
                         T.WithModalCloser(() => T.Call(f, "buttonOK_Click", f, EventArgs.Empty));
+                        Assert.Equal(0, T.OpenFiles("uremasse.mdb")); // 出力の後は接続が閉じている
                         string[] text = File.ReadAllLines(output, Encoding.GetEncoding("Shift_JIS"));
                         Assert.StartsWith(l.Item3, text[0]);
                         var expected = (sabun ? new[] { diff } : new[] { same, diff }).Select(l.Item2);

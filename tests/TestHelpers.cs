@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -17,13 +18,27 @@ namespace Amazon1.Tests
         /// <summary>uremasse.mdb を空の状態に戻す</summary>
         public static void ResetDb()
         {
-            // 閉じられていない接続 (Form7 など) を先に片付ける
+            // 閉じられていない接続 (mainSearch の catch など) を先に片付ける
             GC.Collect();
             GC.WaitForPendingFinalizers();
             string db = Path.Combine(ExeDir, "uremasse.mdb");
             File.Delete(db + "-wal");
             File.Delete(db + "-shm");
             File.Copy(Path.Combine(ExeDir, "uremasse.empty"), db, true);
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>このプロセスが開いているファイルのうち、パスに name を含むものの数 (/proc/self/fd)</summary>
+        public static int OpenFiles(string name)
+        {
+            var buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int n = readlink(fd, buffer, buffer.Length);
+                return n > 0 && System.Text.Encoding.UTF8.GetString(buffer, 0, n).Contains(name);
+            });
         }
 
         // exe の中の System.Data.OleDb (Jet の代わり) の型。テストからは名前で使う
