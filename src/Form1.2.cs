@@ -349,13 +349,14 @@ namespace Amazon1
                 }
 
                 // The writers must be closed before upload so that all data is flushed to disk. If
-                // an exception occurs earlier, control jumps to the catch, which leaves the files
-                // open and undeleted, and the connection open.
+                // an exception occurs earlier, control jumps to the catch, which closes the files
+                // and the connection but leaves the files undeleted.
                 sw.Close();
                 sw2.Close();
 
                 WebClient wc = new WebClient();
-                wc.Credentials = new System.Net.NetworkCredential("<ftp-user>", "<ftp-password>");
+                // アップロード先のアカウントは環境設定 (FTPUser, FTPPassword) から
+                wc.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.FTPUser, Properties.Settings.Default.FTPPassword);
                 // Each file is uploaded under a fixed name without the date, so every run
                 // overwrites the previous remote file. Each server import page is opened only
                 // after its own file has finished uploading, because UploadFile is synchronous.
@@ -381,6 +382,9 @@ namespace Amazon1
             }
             catch (Exception ex)
             {
+                sw.Close();
+                sw2.Close();
+                cn.Close();
                 // The title shows the last code processed, which helps find the product whose row
                 // caused a read or cast failure.
                 MessageBox.Show(ex.Message, "通知 up asin:" + asin

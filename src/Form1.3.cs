@@ -296,10 +296,10 @@ namespace Amazon1
                 // matches this constant becomes countFBA. Reaching an empty seller slot first, or
                 // finding no match, leaves the 999999999 sentinel, so the "<= countFBA" filter and
                 // the discount further down then have no effect.
-                if (setString[34 + j * 2] == "AN1VRQENFRJN5") {
+                if (setString[35 + j * 2] == "AN1VRQENFRJN5") {
                     countFBA = int.Parse(setString[9 + j * 2]);
                     break;
-                } else if (setString[34 + j * 2] == "") {
+                } else if (setString[35 + j * 2] == "") {
                     countFBA = 999999999;
                     break;
                 }
@@ -309,8 +309,8 @@ namespace Amazon1
                     if (syohinList[j].Equals(setString[1])) {
                         if (CNT_Kounyu > 0) {
                             setString[32] = (string)priceList[j];
-                            CNT_Kounyu++;
                         }
+                        CNT_Kounyu++;
                     }
                 }
             }
@@ -350,8 +350,8 @@ namespace Amazon1
                 setString[66] = "指値";
             } else {
                 // j is advanced inside the body, not in the header. The loop stops once the price
-                // of the next slot is "0", so every slot after the first empty or blocked offer is
-                // never read and its wkSetValue stays 0.
+                // of the next slot is "0" and that slot is not a blocked seller's, so every slot
+                // after the first empty offer is never read and its wkSetValue stays 0.
                 for (int j = 0; j < 10; ) {
                     if (percentage.Equals("1")) {
                         //小数の出るパーセント％
@@ -449,12 +449,17 @@ namespace Amazon1
                             wkSetValue[j] = 9.99999999E+8;
                         }
                     }
+                    // A blocked seller had its price forced to "0" above. Its slot stays 0, whatever
+                    // shipping or surcharge it has, so it takes no part in the ranking.
+                    if (setString[9 + j * 2] == "0") {
+                        wkSetValue[j] = 0;
+                    }
                     wkCondition[j] = setString[10 + j * 2];
                     j++;
                     int a = j;
-                    // A blocked seller had its price forced to "0" above. That stops the scan here
-                    // as well, so offers ranked after a blocked seller are dropped too.
-                    if (setString[9 + j * 2] == "0") {
+                    // A "0" price ends the offers, except in a blocked seller's slot (its seller
+                    // has the 【無視】 prefix): the scan goes on past it to the later offers.
+                    if (setString[9 + j * 2] == "0" && !(setString[35 + j * 2] + "").StartsWith(chuui)) {
                         CountOfBlankShelf = a;
                         break;
                     }
@@ -631,11 +636,11 @@ namespace Amazon1
                         }
                     }
                 }
-                if (ar[i, 56].Equals(BOOK)) {
+                if (BOOK.Equals(ar[i, 56])) {
                     shippingwk = double.Parse(Amazon1.Properties.Settings.Default.textBoxBookShipping);
-                } else if (ar[i, 56].Equals(MUSIC)) {
+                } else if (MUSIC.Equals(ar[i, 56])) {
                     shippingwk = double.Parse(Amazon1.Properties.Settings.Default.textBoxMusicShipping);
-                } else if (ar[i, 56].Equals(DVD)) {
+                } else if (DVD.Equals(ar[i, 56])) {
                     shippingwk = double.Parse(Amazon1.Properties.Settings.Default.textBoxDVDShipping);
                 } else {
                     shippingwk = 0;

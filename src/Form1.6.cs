@@ -81,6 +81,7 @@ namespace Amazon1
                 if (filename == "")
                 {
                     System.Windows.Forms.MessageBox.Show("環境設定画面より入力ファイル(出品商品リスト)を設定してください");
+                    OleDbCon.Close();
                     return;
                 }
                 if (outfilename == "")
@@ -91,6 +92,7 @@ namespace Amazon1
                     System.IO.File.Create(filePath + fileNameOutput).Close();
                     Properties.Settings.Default.OutFileName = filePath + fileNameOutput;
                     Properties.Settings.Default.Save();
+                    OleDbCon.Close();
                     return;
                 }
 
@@ -133,11 +135,11 @@ namespace Amazon1
                         if (readLine.Length > 0)
                         {
                             stArrayData = readLine.Split('\t');
-                            if (stArrayData.Length > 12)
+                            if (stArrayData.Length > 13)
                             {
-                                // Only rows with more than 12 columns are filtered: a row counts
+                                // Only rows with more than 13 columns are filtered: a row counts
                                 // if its column 13 is "AMAZON_JP", or if column 13 is "DEFAULT" or
-                                // empty and column 4 is not "0". Rows with 12 or fewer columns
+                                // empty and column 4 is not "0". Rows with 13 or fewer columns
                                 // count unless column 0 is the "商品名" header.
                                 if ((stArrayData[13].Equals("DEFAULT") == true && stArrayData[4].Equals("0") == false) || (stArrayData[13].Equals("") == true && stArrayData[4].Equals("0") == false) || stArrayData[13].Equals("AMAZON_JP") == true)
                                 {
@@ -306,9 +308,6 @@ namespace Amazon1
 
                 while (true)
                 {
-                    // strArrayData is reused for every row in the batch. A shorter row keeps
-                    // values from the previous row in its trailing slots.
-                    string[] strArrayData = new string[17];
                     cnt = 0;
                     //ここは一回で10個のASIN投げる
                     while (cnt < 10)
@@ -317,8 +316,10 @@ namespace Amazon1
                         {
                             if (readLine.Length != 0)
                             {
+                                // 行ごとに新しい配列に入れる (前の行の値を残さない)。18 列目からは使わない
+                                string[] strArrayData = new string[17];
                                 string[] splitData = readLine.Split('\t');
-                                int j = splitData.Length;
+                                int j = Math.Min(splitData.Length, strArrayData.Length);
                                 for (int i = 0; i < j; i++)
                                 {
                                     strArrayData[i] = splitData[i];
@@ -735,22 +736,21 @@ namespace Amazon1
         {
             string[,] ar = new string[10, 57];
 
-            //状態は productAPI と同じくバッチ先頭の出品コードで決まる
-            string cls = "Used";
-            if (kensakuList[0, 2] == "11")
-            {
-                cls = "New";
-            }
-            else if (kensakuList[0, 2] == "5" || kensakuList[0, 2] == "6" || kensakuList[0, 2] == "7" || kensakuList[0, 2] == "8")
-            {
-                cls = "Collectible";
-            }
-
             for (int i = counter; i < 10; i++)
             {
                 if (kensakuList[i, 0] == null)
                 {
                     break;
+                }
+                //状態は productAPI と同じく行の出品コードで決まる
+                string cls = "Used";
+                if (kensakuList[i, 2] == "11")
+                {
+                    cls = "New";
+                }
+                else if (kensakuList[i, 2] == "5" || kensakuList[i, 2] == "6" || kensakuList[i, 2] == "7" || kensakuList[i, 2] == "8")
+                {
+                    cls = "Collectible";
                 }
                 for (int j = 0; j < 10; j++)
                 {
@@ -1198,39 +1198,42 @@ namespace Amazon1
 
                 request2.MarketplaceId = marketId;
 
-                request2.ItemCondition = "New";//日本語非対応
-                //中古
-                if (inputCode[0, 2] == "1" || inputCode[0, 2] == "2" || inputCode[0, 2] == "3" || inputCode[0, 2] == "4")
+                // 出品はコンディションを一つ決めて問い合わせるので、行ごとにその行のコンディションと SKU で問い合わせ、
+                // 答えを行の位置に並べる
+                for (int k = 0; k < cnt; k++)
                 {
-                    request2.ItemCondition = "Used";
-                }
-                //コレクタブル
-                else if (inputCode[0, 2] == "5" || inputCode[0, 2] == "6" || inputCode[0, 2] == "7" || inputCode[0, 2] == "8")
-                {
-                    request2.ItemCondition = "Collectible";
-                }
-                //新品
-                else if (inputCode[0, 2] == "11")
-                {
-                    request2.ItemCondition = "New";
-                }
-                else
-                {
-                    request2.ItemCondition = "Used";
-                }
+                    request2.ItemCondition = "New";//日本語非対応
+                    //中古
+                    if (inputCode[k, 2] == "1" || inputCode[k, 2] == "2" || inputCode[k, 2] == "3" || inputCode[k, 2] == "4")
+                    {
+                        request2.ItemCondition = "Used";
+                    }
+                    //コレクタブル
+                    else if (inputCode[k, 2] == "5" || inputCode[k, 2] == "6" || inputCode[k, 2] == "7" || inputCode[k, 2] == "8")
+                    {
+                        request2.ItemCondition = "Collectible";
+                    }
+                    //新品
+                    else if (inputCode[k, 2] == "11")
+                    {
+                        request2.ItemCondition = "New";
+                    }
+                    else
+                    {
+                        request2.ItemCondition = "Used";
+                    }
 
+                    SellerSKUListType SellerSKUList = new SellerSKUListType();
+                    SellerSKUList.SellerSKU.Add(inputCode[k, 1]);
+                    request2.SellerSKUList = SellerSKUList;
 
-                SellerSKUListType SellerSKUList = new SellerSKUListType();
-                for (int i = 0; i < cnt; i++)
-                {
-                    SellerSKUList.SellerSKU.Add(inputCode[i, 1]);
+                    string[,] resultSKU = GetLowestOfferListingsForSKUSample.InvokeGetLowestOfferListingsForSKU(client, request2);
+                    for (int c = 0; c < 51; c++)
+                    {
+                        resultGetLowestOfferListingsForSKU[k, c] = resultSKU[0, c];
+                    }
                 }
-                request2.SellerSKUList = SellerSKUList;
-
-
-                resultGetLowestOfferListingsForSKU = GetLowestOfferListingsForSKUSample.InvokeGetLowestOfferListingsForSKU(client, request2);
-                // Offer rows are stored by response position i, not matched by SKU, so this relies
-                // on the response keeping the request's SKU order.
+                // Offer rows are stored by row position i: row i holds the answer for row i's SKU.
                 for (int i = 0; i < 10; i++)
                 {
                     //出品の無いSKUは飛ばして次の行へ
@@ -1265,8 +1268,7 @@ namespace Amazon1
 
             request4.MarketplaceId = marketId;
 
-            // The deduplicated ASIN list is reused, while results are stored by position. When
-            // duplicates were removed, later rows can end up out of step with their own ASINs.
+            // The deduplicated ASIN list is reused, so results are matched to rows by ASIN.
             request4.ASINList = ASINList;
             string[,] resultASIN = new string[10, 5];
 
@@ -1276,9 +1278,15 @@ namespace Amazon1
 
             while (cnt2 < cnt)
             {
-                kekka[cnt2, 5] = resultASIN[cnt2, 2];
-                kekka[cnt2, 6] = resultASIN[cnt2, 3];
-                kekka[cnt2, 7] = resultASIN[cnt2, 4];
+                for (int i = 0; i < 10; i++)
+                {
+                    if (resultASIN[i, 0] == inputCode[cnt2, 0])
+                    {
+                        kekka[cnt2, 5] = resultASIN[i, 2];
+                        kekka[cnt2, 6] = resultASIN[i, 3];
+                        kekka[cnt2, 7] = resultASIN[i, 4];
+                    }
+                }
                 cnt2++;
             }
 

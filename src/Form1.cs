@@ -294,6 +294,7 @@ namespace Amazon1
             }
             catch (Exception ee)
             {
+                connection.Close();
                 // The message box names the method, so the user can tell which step failed.
                 MessageBox.Show(ee.Message,"通知 selectRecycle");
             }

@@ -24,7 +24,8 @@ namespace Amazon1.Tests
             // 自動ダウンロードで出品詳細レポートが入力ファイルに、在庫レポートがカレントフォルダに書かれる
             File.WriteAllText(Path.Combine(dir, "reports", "_GET_AFN_INVENTORY_DATA_.txt"), "seller-sku\tx\tasin\tc\tw\tq\r\nSKU-1\tX1\tB000000001\tc\tw\t1\r\n");
             File.WriteAllText(Path.Combine(dir, "reports", "_GET_MERCHANT_LISTINGS_DATA_.txt"), "商品名\tx\tSKU\t価格\t数量\t5\t6\t7\tコンディション\t9\t10\t商品ID\t12\tfulfillment\r\n"
-                + "本\tx\tSKU-1\t1500\t1\t5\t6\t7\t3\t9\tB000000001\tB000000001\t12\tDEFAULT\r\n", System.Text.Encoding.GetEncoding("Shift_JIS"));
+                + "本\tx\tSKU-1\t1500\t1\t5\t6\t7\t3\t9\tB000000001\tB000000001\t12\tDEFAULT\r\n"
+                + "本2\tx\tSKU-2\t900\t1\t5\t6\t7\t3\t9\tB000000002\tB000000002\t12\r\n", System.Text.Encoding.GetEncoding("Shift_JIS")); // 13 列の行
             File.WriteAllText(output, "before");
             var s = Settings.Default;
             foreach (System.Configuration.SettingsProperty p in s.Properties) s[p.Name] = p.DefaultValue; // 保存はしない
@@ -42,6 +43,7 @@ namespace Amazon1.Tests
                 // mainSearch の catch のエラー表示 (見出しはフォームの Text): 入力ファイルを読んだ後、レジストリの読み取りで止まる
                 Assert.StartsWith(form.Text + "|", shown);
                 Assert.Contains("NullReferenceException", shown);
+                Assert.Equal("2", form.Controls["label2"].Text);
                 Assert.Equal(1, Convert.ToInt32(T.Rows("select count(*) from FBAZaiko").Rows[0][0]));
                 Assert.Equal(0, Convert.ToInt32(T.Rows("select count(*) from BatchSearch").Rows[0][0]));
                 using (var r = new StreamReader(new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))

@@ -91,33 +91,42 @@ namespace Amazon1.Tests
                 "B000000001\t4900000000001\t銀河鉄道の夜\t1500\tBook\thttp://img/1.jpg\t1200\n"
                 + "B000000002\t4900000000002\t風の又三郎\t\tBook\thttp://img/2.jpg\t\n"
                 + "B000000003\t4900000000003\t注文の多い料理店\t900\tBook\thttp://img/3.jpg\t55\n", Encoding.UTF8);
-            File.WriteAllText(Path.Combine(dir, "listings.txt"), "SKU-1\tB000000001\nSKU-2\tB000000002\nSKU-3\tB000000003\n", Encoding.UTF8);
+            File.WriteAllText(Path.Combine(dir, "listings.txt"), "SKU-1\tB000000001\nSKU-2\tB000000002\nSKU-3\tB000000003\nSKU-4\tB000000001\n", Encoding.UTF8);
             File.WriteAllText(Path.Combine(dir, "offers.txt"),
                 "B000000001\tUsed\tGood\t1000\t350\tMerchant\tS1\t本屋A\n"
                 + "B000000001\tUsed\tVeryGood\t1100\t0\tAmazon\tS2\t本屋B\n"      // 送料込みでは一番安い
-                + "B000000001\tNew\tNew\t900\t0\tAmazon\tS3\t本屋C\n"             // 依頼のコンディションではない
+                + "B000000001\tNew\tNew\t900\t0\tAmazon\tS3\t本屋C\n"             // 新品の行 (SKU-4) だけの出品
                 + "B000000002\tNew\tNew\t2000\t0\tMerchant\tS1\t本屋A\n"          // 中古の出品なし
                 + "B000000003\tUsed\tAcceptable\t700\t80\tMerchant\tS4\t本屋D\n", Encoding.UTF8);
             Properties.Settings.Default.PriceHousiki = "0";
 
+            // 中古 (2) と新品 (11) が混じり、同じ ASIN が二度ある一バッチ
             var input = new string[10, 3];
-            for (int i = 0; i < 3; i++)
+            string[] rows = { "B000000001 SKU-1 2", "B000000002 SKU-2 2", "B000000001 SKU-4 11", "B000000003 SKU-3 2" };
+            for (int i = 0; i < rows.Length; i++)
             {
-                input[i, 0] = "B00000000" + (i + 1);
-                input[i, 1] = "SKU-" + (i + 1);
-                input[i, 2] = "2"; // 中古
+                var r = rows[i].Split(' ');
+                input[i, 0] = r[0]; input[i, 1] = r[1]; input[i, 2] = r[2];
             }
             var f = new Form1();
-            string[,] kekka = null;
-            string shown = T.WithModalCloser(() => kekka = (string[,])T.Call(f, "productAPI", (object)input));
+            string[,] kekka = null, ar = null;
+            var lines = new string[10, 16];
+            for (int i = 0; i < rows.Length; i++) lines[i, 10] = "DEFAULT";
+            string shown = T.WithModalCloser(() =>
+            {
+                kekka = (string[,])T.Call(f, "productAPI", (object)input);
+                ar = PriceCheckTests.DisplayResponse(f, kekka, input, lines);
+            });
 
             Assert.Equal("", shown);
             Assert.Equal(58, kekka.GetLength(1));
             Assert.Equal("B000000001|銀河鉄道の夜|Book|1500|http://img/1.jpg|2|1|1200", Row(kekka, 0, 0, 8));
             Assert.Equal("1100|VeryGood|本屋B|0|Amazon|1000|Good|本屋A|350|Merchant|0", Row(kekka, 0, 8, 11));
             Assert.Equal("B000000002|風の又三郎|Book|0|http://img/2.jpg|0|1||0", Row(kekka, 1, 0, 9));
+            Assert.Equal("B000000001|銀河鉄道の夜|Book|1500|http://img/1.jpg|2|1|1200|900|New|本屋C|0|Amazon|0", Row(kekka, 2, 0, 14));
             Assert.Equal("B000000003|注文の多い料理店|Book|900|http://img/3.jpg|1|0|55|700|Acceptable|本屋D|80|Merchant|0",
-                Row(kekka, 2, 0, 14));
+                Row(kekka, 3, 0, 14));
+            Assert.Equal("ユー非|新品", ar[0, 1] + "|" + ar[2, 1]); // 状態も行ごとのコンディションで
         }
 
         static string Row(string[,] a, int row, int from, int count)

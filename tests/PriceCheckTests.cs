@@ -70,7 +70,7 @@ namespace Amazon1.Tests
         }
 
         /// <summary>DisplayResponse(string[,],string[,],int,string[,]) (旧版と同じ引数の数なので型で選ぶ)</summary>
-        static string[,] DisplayResponse(Form1 f, string[,] res, string[,] kensaku, string[,] kekka)
+        internal static string[,] DisplayResponse(Form1 f, string[,] res, string[,] kensaku, string[,] kekka)
         {
             var m = typeof(Form1).GetMethod("DisplayResponse", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
                 new[] { typeof(string[,]), typeof(string[,]), typeof(int), typeof(string[,]) }, null);
@@ -362,16 +362,26 @@ namespace Amazon1.Tests
         }
 
         [Theory]
-        [InlineData("A", 0, "1099", "08")]    // 先頭の無視: 残り 800,900,1100 で順位付け
-        [InlineData("B", 1, "1000", "30対象一")] // 途中の無視: そこで走査が止まり 700 だけ
+        [InlineData("A", 0, "1099", "08")]    // 先頭の無視: 送料 350 があっても順位に入らず 800,900,1100
+        [InlineData("B", 1, "1049", "09")]    // 途中の無視: その後の出品も残り 900,1050 (送料込み),1100
         public void BlockedSeller(string seller, int slot, string price, string code)
         {
             T.ResetDb();
             BaseSettings();
             Sql("insert into Merchant values('" + seller + "')");
-            var r = Make(NewForm(), "1000", "DEFAULT", "2", "Book", "5", "700 ユー非 0 A", "800 ユー非 0 B", "900 ユー非 0 C", "1100 ユー非 0 D");
+            var r = Make(NewForm(), "1000", "DEFAULT", "2", "Book", "5", "700 ユー非 350 A", "800 ユー非 0 B", "900 ユー非 0 C", "1100 ユー非 0 D");
             Assert.Equal("【無視】" + seller, r[35 + 2 * slot]);
             Assert.Equal(new[] { price, code }, new[] { r[65], r[66] });
+        }
+
+        [Fact]
+        public void PlatformOffer_CompetitorsAboveItsPriceAreLeftOut()
+        {
+            T.ResetDb();
+            BaseSettings();
+            // 出品者 AN1VRQENFRJN5 の 900 より高い 1200, 1300 は順位に入らない: 800,900(,900) → "09"
+            var r = Make(NewForm(), "1000", "DEFAULT", "2", "Book", "5", "800 ユー非 0 P0", "900 ユー非 0 AN1VRQENFRJN5", "1200 ユー非 0 P2", "1300 ユー非 0 P3");
+            Assert.Equal(new[] { "899", "09" }, new[] { r[65], r[66] });
         }
 
         [Fact]
