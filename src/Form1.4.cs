@@ -379,19 +379,7 @@ namespace Amazon1 {
 
             // After Form6 closes, the grid is reloaded from the database so any saved setting
             // shows up.
-            OleDbConnection con = new OleDbConnection();
-            string fullPath = filePath + todayMdb;
-            Properties.Settings.Default.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + fullPath + @";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
-            con.ConnectionString = Properties.Settings.Default.ConnectionString;
-
-             // A failure in the reload still propagates, but the finally closes the connection.
-             con.Open();
-            string searchWord ="";
-            try {
-             searchBatchSearch(con, searchWord);
-            } finally {
-             con.Close();
-            }
+            reloadBatchSearch("");
         }
 
         private void button_delSasine_Click(object sender, EventArgs e) {
