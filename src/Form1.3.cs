@@ -700,6 +700,7 @@ namespace Amazon1
                 dr.Close();
                 cn.Close();
             } catch (Exception ex) {
+                cn.Close();
                 // This one parameter error is swallowed and the seller is reported as not blocked.
                 // Every other error is shown and also returns false.
                 if (ex.Message.Equals("パラメータ @Merchant にはデフォルト値はありません。")) {
@@ -732,6 +733,7 @@ namespace Amazon1
                 dr.Close();
                 cn.Close();
             } catch (Exception ex) {
+                cn.Close();
                 MessageBox.Show(ex.Message, "通知 selectLowPrice");
             }
             return rtnstr;
@@ -759,6 +761,7 @@ namespace Amazon1
                 dr.Close();
                 cn.Close();
             } catch (Exception ex) {
+                cn.Close();
                 MessageBox.Show(ex.Message, "通知 selectSKU");
             }
             return rtnstr;

@@ -35,6 +35,11 @@ namespace Amazon1
             discountrate2 = Properties.Settings.Default.Discount2;
             minus = Properties.Settings.Default.Minus;
             compactDBFlg = Properties.Settings.Default.CompactDBFlg;
+            //エラーで止まったときに catch で閉じるため、接続と入出力ファイルは try の外で宣言する
+            OleDbConnection OleDbCon = null;
+            System.IO.StreamReader sr = null;
+            System.IO.StreamReader srInputFile = null;
+            System.IO.StreamWriter swOutputFile = null;
             try
             {
 
@@ -44,7 +49,7 @@ namespace Amazon1
                 compSearchFlg = false;
 
                 //データベースとの接続
-                OleDbConnection OleDbCon = new OleDbConnection();
+                OleDbCon = new OleDbConnection();
                 Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + todayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
                 OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
                 OleDbCon.Open();
@@ -127,7 +132,7 @@ namespace Amazon1
                 //入力ファイル(出品情報ファイル)の読み込み
                 if (filename.Equals("") == false)
                 {
-                    System.IO.StreamReader sr = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                    sr = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
                     string[] stArrayData = new string[12];
 
                     while ((readLine = sr.ReadLine()) != null)
@@ -177,8 +182,8 @@ namespace Amazon1
                 System.IO.FileStream fsOutputFile = new System.IO.FileStream(outfilename, System.IO.FileMode.Truncate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
                 // The input file is opened a second time for the per-batch pass. cnt2 from the
                 // first pass only sets the progress bar range.
-                System.IO.StreamReader srInputFile = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
-                System.IO.StreamWriter swOutputFile = new System.IO.StreamWriter(fsOutputFile, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                srInputFile = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                swOutputFile = new System.IO.StreamWriter(fsOutputFile, System.Text.Encoding.GetEncoding("Shift_JIS"));
 
                 if (Properties.Settings.Default.radioButtonOutPut == "0")
                 {
@@ -309,6 +314,8 @@ namespace Amazon1
                 while (true)
                 {
                     cnt = 0;
+                    //バッチごとに空にする (10個に満たない最後のバッチで、前のバッチの ASIN を投げ直さない)
+                    kensakuList = new string[10, 3];
                     //ここは一回で10個のASIN投げる
                     while (cnt < 10)
                     {
@@ -452,9 +459,8 @@ namespace Amazon1
 
                     string[,] wkKakaku = new string[10, 38];
 
-                    // kensakuList is never cleared between batches. In a shorter last batch, slots
-                    // at cnt and above still hold entries from the previous batch, and productAPI
-                    // counts every non-null slot up to ten, so those entries are requested again.
+                    // kensakuList is cleared at the start of each batch, so in a shorter last batch
+                    // the slots at cnt and above are null and productAPI counts only this batch.
                     wkKakaku = productAPI(kensakuList);
 
                     kekkaTxt = DisplayResponse(wkKakaku, kensakuList, 0, kekka);
@@ -476,13 +482,14 @@ namespace Amazon1
                     deleteRecycle();
 
                     cnt3 = cnt3 + cnt + cntc;
-                    // This keeps the progress value from passing Maximum when rows were dropped or
-                    // the range started late; it only lowers the count by one each batch.
+                    // This lowers the count by one each batch when the progress value would pass
+                    // Maximum. It can pass it by more (for example an out-of-stock row before the
+                    // start number, which the counting pass left out), so the value is also capped.
                     if ((cnt3 + startSearchNo) > progressBar1.Maximum)
                     {
                         cnt3--;
                     }
-                    progressBar1.Value = cnt3 + startSearchNo;
+                    progressBar1.Value = Math.Min(cnt3 + startSearchNo, progressBar1.Maximum);
                     label1.Text = (cnt3 + startSearchNo).ToString();
                     System.Windows.Forms.Application.DoEvents();
 
@@ -561,6 +568,11 @@ namespace Amazon1
             }
             catch (Exception Ee)
             {
+                //読みかけの入力ファイル、書きかけの出力ファイル (書いた行は残す) と接続を閉じる
+                if (sr != null) sr.Close();
+                if (srInputFile != null) srInputFile.Close();
+                if (swOutputFile != null) swOutputFile.Close();
+                if (OleDbCon != null) OleDbCon.Close();
                 System.Windows.Forms.MessageBox.Show(Ee.ToString(), this.Text,
                                                              MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -611,6 +623,7 @@ namespace Amazon1
 
             catch (Exception E)
             {
+                OleDbCon.Close();
                 System.Windows.Forms.MessageBox.Show(E.Message, "通知 checkJanASIN");
             }
             return wkAsin;
@@ -665,6 +678,7 @@ namespace Amazon1
             }
             catch (Exception E)
             {
+                OleDbCon.Close();
                 System.Windows.Forms.MessageBox.Show(E.Message, "通知 checkFBAZaikoSu");
             }
             return rtnflg;
@@ -979,6 +993,7 @@ namespace Amazon1
             }
             catch (Exception E)
             {
+                OleDbCon.Close();
                 // A duplicate-key error from Jet means the JAN is already cached and is ignored.
                 // The test compares against the Japanese message text, so on a differently
                 // localised Jet the duplicate is reported as an error.

@@ -54,7 +54,6 @@ namespace Amazon1.Tests
                 Assert.False(((Timer)T.Get(form, "timer1")).Enabled);
             }
             finally { Environment.CurrentDirectory = cwd; }
-            GC.Collect(); GC.WaitForPendingFinalizers(); // catch で閉じられない接続と出力ファイルを放す
         }
 
         [Fact]

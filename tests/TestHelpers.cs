@@ -18,7 +18,7 @@ namespace Amazon1.Tests
         /// <summary>uremasse.mdb を空の状態に戻す</summary>
         public static void ResetDb()
         {
-            // 閉じられていない接続 (mainSearch の catch など) を先に片付ける
+            // 閉じられていない接続を先に片付ける
             GC.Collect();
             GC.WaitForPendingFinalizers();
             string db = Path.Combine(ExeDir, "uremasse.mdb");
