@@ -922,6 +922,8 @@ namespace Amazon1
             button_Low.Enabled = true;
             button_DelLow.Enabled = true;
             buttonSearch.Enabled = true;
+            //無視出品者の登録・削除は、セルのクリックと同じく選択中のセルが出品者の列のときだけ戻す
+            dataGridViewBatchSearch_CellClick(this, null);
         }
 
         /// <summary>
