@@ -68,14 +68,12 @@ namespace Amazon1
                 // ten items at a time. The three columns are the code (column 11), column 2 and
                 // column 8, the condition code used to choose the offer condition.
                 string[,] kensakuList = new string[10, 3];//APIに投げるASINとその商品名を格納
-                string[] kakak = new string[10];//各ASIN毎の提案価格
                 // kekka rows line up with kensakuList rows by batch slot index; productAPI and
                 // DisplayResponse both depend on that index pairing.
                 string[,] kekka = new string[10, 16];
-                string[,] kekkaTxt = new string[10, 16];
+                string[,] kekkaTxt;
                 string[] kekkaTxtSet = new string[71];
                 string[] kekkaTxtSet2 = new string[71];
-                string[,] kekkaCsv = new string[10, 57];
                 int cnt = 0;//今回投げる件数
                 int cntc = 0;
                 bool yomifinish = false;
@@ -133,7 +131,7 @@ namespace Amazon1
                 if (filename.Equals("") == false)
                 {
                     sr = new System.IO.StreamReader(filename, System.Text.Encoding.GetEncoding("Shift_JIS"));
-                    string[] stArrayData = new string[12];
+                    string[] stArrayData;
 
                     while ((readLine = sr.ReadLine()) != null)
                     {
@@ -365,8 +363,7 @@ namespace Amazon1
                                     }
                                     else
                                     {
-                                        string wkAsin = "";
-                                        wkAsin = checkJanASIN(strArrayData[11]);
+                                        string wkAsin = checkJanASIN(strArrayData[11]);
                                         if (wkAsin == "")
                                         {
                                             strArrayData[11] = ListMatchingProducts(strArrayData[11]);
@@ -457,11 +454,9 @@ namespace Amazon1
                         }
                     }
 
-                    string[,] wkKakaku = new string[10, 38];
-
                     // kensakuList is cleared at the start of each batch, so in a shorter last batch
                     // the slots at cnt and above are null and productAPI counts only this batch.
-                    wkKakaku = productAPI(kensakuList);
+                    string[,] wkKakaku = productAPI(kensakuList);
 
                     kekkaTxt = DisplayResponse(wkKakaku, kensakuList, 0, kekka);
 
@@ -518,8 +513,7 @@ namespace Amazon1
                 }
                 srInputFile.Close();
                 swOutputFile.Close();
-                string hensuu = "";
-                searchBatchSearch(OleDbCon, hensuu);
+                searchBatchSearch(OleDbCon, "");
 
                 CNT_BatchRenban = 1;
 
@@ -954,8 +948,7 @@ namespace Amazon1
             request.Query = isbn13;
             request.QueryContextId = "All";
 
-            string[] response = new string[1];
-            response = ListMatchingProductsSample.InvokeListMatchingProducts(client, request);
+            string[] response = ListMatchingProductsSample.InvokeListMatchingProducts(client, request);
 
             //JANとASINをキャッシュ
             insertJanASIN(isbn13, response[0]);
@@ -967,13 +960,10 @@ namespace Amazon1
         {
             OleDbConnection OleDbCon = new OleDbConnection();
             string exeFolderPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string filePath = "";
-
-            filePath = fileNameMdb;
 
             // Unlike the reader, which uses filePath + todayMdb, this writes into fileNameMdb
-            // under the executable folder. A local filePath shadows the field here.
-            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + exeFolderPath + filePath + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            // under the executable folder.
+            Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + exeFolderPath + fileNameMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
             OleDbCon.ConnectionString = Properties.Settings.Default.ConnectionString;
 
             try
@@ -1113,7 +1103,7 @@ namespace Amazon1
             }
 
             //１０個分のレスポンスを格納するかいれつ
-            string[,] resultGetMatchingProduct = new string[10, 5];
+            string[,] resultGetMatchingProduct;
             string[,] resultGetLowestOfferListingsForSKU = new string[10, 51];
 
             //ASINで商品情報を取得するリクエスト
@@ -1125,7 +1115,7 @@ namespace Amazon1
             ASINListType ASINList = new ASINListType();
 
 
-            int[] pupp = new int[10];
+            int[] tyofuku = new int[10];
 
             //リクエストに詰め込むASINにダブルが無いかを判別する
             for (int i = 0; i < cnt; i++)
@@ -1135,7 +1125,7 @@ namespace Amazon1
                 {
                     if (inputCode[i, 0].Equals(inputCode[j, 0]))
                     {
-                        pupp[j] = 1;
+                        tyofuku[j] = 1;
                     }
                     j++;
                 }
@@ -1143,7 +1133,7 @@ namespace Amazon1
             //重複していないASINだけをリクエストに詰め込む
             for (int i = 0; i < cnt; i++)
             {
-                if (pupp[i] != 1)
+                if (tyofuku[i] != 1)
                 {
                     ASINList.ASIN.Add(inputCode[i, 0]);
                 }
@@ -1176,10 +1166,10 @@ namespace Amazon1
                         }
                         if (resultGetMatchingProduct[i, 1] != null)
                         {
-                            int fugou = resultGetMatchingProduct[i, 1].Length;
+                            int len = resultGetMatchingProduct[i, 1].Length;
                             // The last three characters are cut off the returned amount, so
                             // "1500.00" becomes "1500".
-                            kekka[j, 3] = resultGetMatchingProduct[i, 1].Substring(0, fugou - 3);
+                            kekka[j, 3] = resultGetMatchingProduct[i, 1].Substring(0, len - 3);
 
                         }
                         else
@@ -1202,13 +1192,6 @@ namespace Amazon1
             // offer slots keep their "0" and "" defaults.
             if ((Properties.Settings.Default.PriceHousiki == "1" || Properties.Settings.Default.PriceHousiki == "0"))
             {
-
-                string sellerSKU = "";
-                // Only the last SKU is kept, and sellerSKU is not read afterwards.
-                for (int i = 0; i < cnt; i++)
-                {
-                    sellerSKU = inputCode[i, 1];
-                }
 
                 GetLowestOfferListingsForSKURequest request2 = new GetLowestOfferListingsForSKURequest();
                 request2.SellerId = sellerId;
@@ -1287,9 +1270,7 @@ namespace Amazon1
 
             // The deduplicated ASIN list is reused, so results are matched to rows by ASIN.
             request4.ASINList = ASINList;
-            string[,] resultASIN = new string[10, 5];
-
-            resultASIN = GetCompetitivePricingForASINSample.InvokeGetCompetitivePricingForASIN(client, request4);
+            string[,] resultASIN = GetCompetitivePricingForASINSample.InvokeGetCompetitivePricingForASIN(client, request4);
 
             cnt2 = 0;
 

@@ -46,7 +46,6 @@ namespace Amazon1
         String[] MakeSetString(int i, String[,] arrSetString, String[,] ar, System.Collections.ArrayList syohinList) {
             var CNT_Kounyu = 0;
             String[] setString = new String[71];
-            String[] lowwk = new String[3];
             String kagen = Amazon1.Properties.Settings.Default.textBoxKagen;
             String kagenFBA = Amazon1.Properties.Settings.Default.textBoxKagenFBA;
             String amaDiscount = Amazon1.Properties.Settings.Default.textBoxAmaDiscount;
@@ -316,8 +315,7 @@ namespace Amazon1
             }
             setString[31] = CNT_Kounyu.ToString();
             //SKU参照
-            var skuwk = "";
-            skuwk = selectSKU(setString[3]);
+            var skuwk = selectSKU(setString[3]);
             //最低価格
             var selectLowprice = selectLowPrice(setString[3]);
             // A per-SKU minimum from the LowPrice table replaces both configured floors for this
@@ -327,11 +325,8 @@ namespace Amazon1
                 kagenFBA = selectLowprice;
             }
 
-            int[] setValue = new int[10];
             double[] wkSetValue = new double[10];
-            var CountOfBlankShelf = 0;
             var wkCondition = new String[10];
-            var APIKey = Amazon1.Properties.Settings.Default.MerchantID;
             String percentage = "2";
             int countfbahosei = 0;
             // "AMAZON_JP" selects mode "0" and everything else selects mode "1". The two modes
@@ -456,11 +451,9 @@ namespace Amazon1
                     }
                     wkCondition[j] = setString[10 + j * 2];
                     j++;
-                    int a = j;
                     // A "0" price ends the offers, except in a blocked seller's slot (its seller
                     // has the 【無視】 prefix): the scan goes on past it to the later offers.
                     if (setString[9 + j * 2] == "0" && !(setString[35 + j * 2] + "").StartsWith(chuui)) {
-                        CountOfBlankShelf = a;
                         break;
                     }
                 }
@@ -473,17 +466,17 @@ namespace Amazon1
                                     new Entry(wkSetValue[8], wkCondition[8]), new Entry(wkSetValue[9], wkCondition[9]),
                                    };
                 Array.Sort(table);
-                var newbockcounter = 0;
+                var blankCounter = 0;
                 // Compacts the sorted table. Zero prices are skipped, and each nonzero price moves
                 // down by the number of zeros seen so far. For example, {0,0,800,900} writes 800
                 // to slot 9 and 900 to slot 11. Slots past the last nonzero entry keep their
                 // earlier values.
                 for (int j = 0; j < 10; j++) {
                     if (table[j].price == 0) {
-                        newbockcounter++;
+                        blankCounter++;
                     } else {
-                        setString[9 + (j - newbockcounter) * 2] = table[j].price.ToString();
-                        setString[10 + (j - newbockcounter) * 2] = table[j].condition;
+                        setString[9 + (j - blankCounter) * 2] = table[j].price.ToString();
+                        setString[10 + (j - blankCounter) * 2] = table[j].condition;
                     }
                 }
                 double[] wkPrice = new double[3];

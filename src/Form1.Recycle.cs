@@ -41,9 +41,7 @@ namespace Amazon1
             string wkCondition;
             string wkFulfillment;
             string wkResponseGroup;
-            // This initial array is only a placeholder. It is replaced by the array returned for
-            // each product.
-            string[,] wkResponse = new string[10, 6];
+            string[,] wkResponse;
             
             try
             {
@@ -412,7 +410,6 @@ namespace Amazon1
 
 
             OleDbCommand command;
-            OleDbDataReader reader;
             
             try
             {
@@ -943,8 +940,8 @@ namespace Amazon1
 
                 // productId is added last to match its position in the WHERE clause. It is limited
                 // to VarChar of length 10.
-                OleDbParameter wkpWkASIN = command.Parameters.Add("@productId", OleDbType.VarChar, 10);
-                wkpWkASIN.Value = wkASIN;
+                OleDbParameter pProductId = command.Parameters.Add("@productId", OleDbType.VarChar, 10);
+                pProductId.Value = wkASIN;
 
 
                 command.ExecuteNonQuery();
@@ -986,14 +983,14 @@ namespace Amazon1
                 OleDbCommand command = new OleDbCommand("INSERT INTO Recycle VALUES(@asin,@condition,@fulfillment,@responsegroup)", connection);
 
                 // The Adds must follow the placeholder order, since OleDb binds by position.
-                OleDbParameter wkRiskoAsin = command.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                wkRiskoAsin.Value = wkAsin;
-                OleDbParameter wkRiskoCondition = command.Parameters.Add("@condition", OleDbType.VarChar, 2);
-                wkRiskoCondition.Value = wkCondition;
-                OleDbParameter wkRiskoFulfillment = command.Parameters.Add("@fulfillment", OleDbType.VarChar, 20);
-                wkRiskoFulfillment.Value = wkFulfillment;
-                OleDbParameter wkRiskoResponseGroup = command.Parameters.Add("@responsegroup", OleDbType.VarChar, 30);
-                wkRiskoResponseGroup.Value = wkResponseGroup;
+                OleDbParameter pAsin = command.Parameters.Add("@asin", OleDbType.VarChar, 10);
+                pAsin.Value = wkAsin;
+                OleDbParameter pCondition = command.Parameters.Add("@condition", OleDbType.VarChar, 2);
+                pCondition.Value = wkCondition;
+                OleDbParameter pFulfillment = command.Parameters.Add("@fulfillment", OleDbType.VarChar, 20);
+                pFulfillment.Value = wkFulfillment;
+                OleDbParameter pResponseGroup = command.Parameters.Add("@responsegroup", OleDbType.VarChar, 30);
+                pResponseGroup.Value = wkResponseGroup;
 
 
                 command.ExecuteNonQuery();

@@ -100,7 +100,6 @@ namespace Amazon1
         private void makeImportData(string[,] arAsin, int cnt)
         {
 
-            int[] ar_cntMerchant = new int[3];
             double[] ar_yen = new double[8];
             string asin = "";
 
@@ -131,7 +130,7 @@ namespace Amazon1
                             "FROM checkKekkaKihon WHERE asin = @asin AND date = @date", cn);
 
                     OleDbParameter pAsin = cmd.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                    pAsin.Value = (string)arAsin[i, 0].ToString();
+                    pAsin.Value = arAsin[i, 0].ToString();
                     OleDbParameter pDate = cmd.Parameters.Add("@date", OleDbType.VarChar, 8);
                     pDate.Value = today;
 
@@ -159,7 +158,7 @@ namespace Amazon1
                                                             "GROUP BY asin, date ", cn);
 
                         pAsin = cmdFBA.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdFBA.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_FBA = cmdFBA.ExecuteReader();
@@ -169,7 +168,7 @@ namespace Amazon1
                             {
                                 // GROUP BY asin, date yields at most one row because both columns
                                 // are fixed in WHERE, so this loop assigns once or not at all.
-                                ar_yen[0] = (double)dr_FBA.GetDouble(0);
+                                ar_yen[0] = dr_FBA.GetDouble(0);
                             }
                         }
                         dr_FBA.Close();
@@ -181,7 +180,7 @@ namespace Amazon1
                                                             "in (1,2,3,4) AND fba = 'Amazon.co.jp 配送センターより発送されます' " +
                                                             "GROUP BY asin, date ", cn);
                         pAsin = cmdCondFBA.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdCondFBA.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_CondFBA = cmdCondFBA.ExecuteReader();
@@ -189,7 +188,7 @@ namespace Amazon1
                         {
                             while (dr_CondFBA.Read())
                             {
-                                ar_yen[1] = (double)dr_CondFBA.GetDouble(0);
+                                ar_yen[1] = dr_CondFBA.GetDouble(0);
                             }
                         }
                         dr_CondFBA.Close();
@@ -207,7 +206,7 @@ namespace Amazon1
                                                             "in (1,2,3,4) AND fba <> 'Amazon.co.jp 配送センターより発送されます' " +
                                                             "GROUP BY asin, date ", cn);
                         pAsin = cmdOth.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdOth.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_Oth = cmdOth.ExecuteReader();
@@ -215,8 +214,7 @@ namespace Amazon1
                         {
                             while (dr_Oth.Read())
                             {
-                                double yen = dr_Oth.GetDouble(0);
-                                ar_yen[2] = (double)dr_Oth.GetDouble(0);
+                                ar_yen[2] = dr_Oth.GetDouble(0);
                             }
                         }
                         dr_Oth.Close();
@@ -228,7 +226,7 @@ namespace Amazon1
                                                                     "in (1,2,3,4) AND fba <> 'Amazon.co.jp 配送センターより発送されます' " +
                                                                     "GROUP BY asin, date ", cn);
                         pAsin = cmdCondOth.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdCondOth.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_CondOth = cmdCondOth.ExecuteReader();
@@ -236,7 +234,7 @@ namespace Amazon1
                         {
                             while (dr_CondOth.Read())
                             {
-                                ar_yen[3] = (double)dr_CondOth.GetDouble(0);
+                                ar_yen[3] = dr_CondOth.GetDouble(0);
                             }
                         }
                         dr_CondOth.Close();
@@ -252,7 +250,7 @@ namespace Amazon1
                                                             " AND fba = 'Amazon.co.jp 配送センターより発送されます' " +
                                                             " GROUP BY asin, date ", cn);
                         pAsin = cmdNewFBA.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdNewFBA.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_NewFBA = cmdNewFBA.ExecuteReader();
@@ -260,7 +258,7 @@ namespace Amazon1
                         {
                             while (dr_NewFBA.Read())
                             {
-                                ar_yen[4] = (double)dr_NewFBA.GetDouble(0);
+                                ar_yen[4] = dr_NewFBA.GetDouble(0);
                             }
                         }
                         dr_NewFBA.Close();
@@ -271,7 +269,7 @@ namespace Amazon1
                                                             " AND fba = 'Amazon.co.jp 配送センターより発送されます' " +
                                                             " GROUP BY asin, date ", cn);
                         pAsin = cmdCondNewFBA.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdCondNewFBA.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_CondNewFBA = cmdCondNewFBA.ExecuteReader();
@@ -279,7 +277,7 @@ namespace Amazon1
                         {
                             while (dr_CondNewFBA.Read())
                             {
-                                ar_yen[5] = (double)dr_CondNewFBA.GetDouble(0);
+                                ar_yen[5] = dr_CondNewFBA.GetDouble(0);
                             }
                         }
                         dr_CondNewFBA.Close();
@@ -292,7 +290,7 @@ namespace Amazon1
                                                             " AND fba <> 'Amazon.co.jp 配送センターより発送されます' " +
                                                             " GROUP BY asin, date ", cn);
                         pAsin = cmdNewOth.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdNewOth.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_NewOth = cmdNewOth.ExecuteReader();
@@ -300,7 +298,7 @@ namespace Amazon1
                         {
                             while (dr_NewOth.Read())
                             {
-                                ar_yen[6] = (double)dr_NewOth.GetDouble(0);
+                                ar_yen[6] = dr_NewOth.GetDouble(0);
                             }
                         }
                         dr_NewOth.Close();
@@ -311,7 +309,7 @@ namespace Amazon1
                                                             " AND fba <> 'Amazon.co.jp 配送センターより発送されます' " +
                                                             " GROUP BY asin, date ", cn);
                         pAsin = cmdCondNewOth.Parameters.Add("@asin", OleDbType.VarChar, 10);
-                        pAsin.Value = (string)arAsin[i, 0].ToString();
+                        pAsin.Value = arAsin[i, 0].ToString();
                         pDate = cmdCondNewOth.Parameters.Add("@date", OleDbType.VarChar, 8);
                         pDate.Value = today;
                         OleDbDataReader dr_CondNewOth = cmdCondNewOth.ExecuteReader();
@@ -319,7 +317,7 @@ namespace Amazon1
                         {
                             while (dr_CondNewOth.Read())
                             {
-                                ar_yen[7] = (double)dr_CondNewOth.GetDouble(0);
+                                ar_yen[7] = dr_CondNewOth.GetDouble(0);
                             }
                         }
                         dr_CondNewOth.Close();
