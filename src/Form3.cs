@@ -22,8 +22,7 @@ namespace Amazon1
         private void displayButton_Click(object sender, EventArgs e)
         {
             string s1;
-            // The 26 slots are never used, because Split replaces the array on each line.
-            string[] strSV = new string[26];
+            string[] strSV;
             string[] listViewStr = new string[4];
 
             //注文管理レポートのオープン
@@ -232,7 +231,7 @@ namespace Amazon1
                 Amazon1.Properties.Settings.Default.OrderFileName = ordertextBox.Text;
 
                 string s1;
-                string[] strSV = new string[26];
+                string[] strSV;
                 string[] listViewStr = new string[4];
 
                 //注文管理レポートの読込

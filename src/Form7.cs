@@ -55,7 +55,7 @@ namespace Amazon1
 
             //接続するデータベースを指定する
 
-            OleDbConnection Cone = new OleDbConnection();
+            OleDbConnection con = new OleDbConnection();
 
             // This overwrites the stored connection string in the settings object each time the
             // button is clicked. The database path is formed by plain concatenation, so TodayMdb
@@ -63,14 +63,14 @@ namespace Amazon1
             Amazon1.Properties.Settings.Default.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + startPath
                                       + Amazon1.Properties.Settings.Default.TodayMdb + ";Persist Security Info=False;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
 
-            Cone.ConnectionString = Amazon1.Properties.Settings.Default.ConnectionString;
+            con.ConnectionString = Amazon1.Properties.Settings.Default.ConnectionString;
 
             try
             {
                 //データベースを開く
-                Cone.Open();
+                con.Open();
 
-                OleDbDataAdapter da = new OleDbDataAdapter("SELECT * FROM BatchSearch", Cone);
+                OleDbDataAdapter da = new OleDbDataAdapter("SELECT * FROM BatchSearch", con);
 
                 // The whole BatchSearch table is loaded into memory before any line is written.
                 // Rows are exported in the order Jet returns them, because the query has no ORDER
@@ -168,7 +168,7 @@ namespace Amazon1
             }
             finally
             {
-                Cone.Close();
+                con.Close();
             }
 
             //ファイルを閉じる

@@ -104,8 +104,7 @@ namespace Amazon1
             OleDb.OleDbConnection connection1 = new OleDb.OleDbConnection();
             //DBの存在するフォルダのパスを取得
             string filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string todayMdb = "";
-            todayMdb = "\\uremasse.mdb";
+            string todayMdb = "\\uremasse.mdb";
             // Rewrites the shared ConnectionString setting on every call, so the database path
             // always points at uremasse.mdb beside the executable, whatever another form stored
             // there before.
@@ -154,8 +153,7 @@ namespace Amazon1
             OleDb.OleDbConnection connection1 = new OleDb.OleDbConnection();
             //DBの存在するフォルダのパスを取得
             string filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string todayMdb = "";
-            todayMdb = "\\uremasse.mdb";
+            string todayMdb = "\\uremasse.mdb";
             Properties.Settings.Default.ConnectionString =
                 "Provider=Microsoft.Jet.OLEDB.4.0;"
                 + "Data Source=" + filePath + todayMdb + ";"
@@ -270,7 +268,7 @@ namespace Amazon1
             string HimituKey = Properties.Settings.Default.HimituKey;
             string SyupinnsyaID = Properties.Settings.Default.SyupinnsyaID;
             string MarketPlaceID = Properties.Settings.Default.MarketPlaceID;
-            string reportRequestIdListString = "";
+            string reportRequestId = "";
             string[] result = new string[2];
 
             if (reportType == "_GET_MERCHANT_LISTINGS_DATA_")
@@ -304,7 +302,7 @@ namespace Amazon1
 
             // The returned string is the report request ID, used below to poll that single
             // request.
-            reportRequestIdListString = MarketplaceWebService.Samples.RequestReportSample.InvokeRequestReport(service, request);
+            reportRequestId = MarketplaceWebService.Samples.RequestReportSample.InvokeRequestReport(service, request);
 
 
 
@@ -313,7 +311,7 @@ namespace Amazon1
 
 
             MarketplaceWebService.Model.IdList reportRequestIdList = new MarketplaceWebService.Model.IdList();
-            reportRequestIdList.Id.Add(reportRequestIdListString);
+            reportRequestIdList.Id.Add(reportRequestId);
 
             request2.ReportRequestIdList = reportRequestIdList;
 
@@ -375,7 +373,7 @@ namespace Amazon1
                 {
                     // Create truncates, so an earlier, longer file leaves nothing behind. The stream
                     // is closed after the download so the price check can open the file.
-                    request3.Report = (Stream)File.Open(Properties.Settings.Default.FileName, FileMode.Create, FileAccess.ReadWrite);
+                    request3.Report = File.Open(Properties.Settings.Default.FileName, FileMode.Create, FileAccess.ReadWrite);
 
                     GetReportSample.InvokeGetReport(service, request3);
                     request3.Report.Close();
@@ -386,7 +384,7 @@ namespace Amazon1
                 {
                     // The stock report goes to a file named after report_name, in the current
                     // working directory. Create truncates an earlier, longer file.
-                    request3.Report = (Stream)File.Open(report_name + ".txt", FileMode.Create, FileAccess.ReadWrite);
+                    request3.Report = File.Open(report_name + ".txt", FileMode.Create, FileAccess.ReadWrite);
 
                     GetReportSample.InvokeGetReport(service, request3);
                     // Reading starts from the stream's current position, so it sees only what the
@@ -397,7 +395,7 @@ namespace Amazon1
 
                     string stringLine = "";
 
-                    string[] csv2 = new string[6];
+                    string[] csv2;
 
                     //まず１行読み込む（ヘッダーはスキップ）
                     stringLine = sr2.ReadLine();

@@ -69,7 +69,7 @@ namespace Amazon1
             this.textBoxLowPrice.Name = "textBoxLowPrice";
             this.textBoxLowPrice.Size = new System.Drawing.Size(100, 19);
             this.textBoxLowPrice.TabIndex = 9;
-            this.textBoxLowPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxSasine_KeyPress);
+            this.textBoxLowPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxLowPrice_KeyPress);
             // 
             // labelSKU
             // 

@@ -121,7 +121,7 @@ namespace Amazon1
             }
         }
 
-        private void updateLowPrice(string SKU, string Sasine)
+        private void updateLowPrice(string SKU, string LowPrice)
         {
             OleDb.OleDbConnection connection1 = new OleDb.OleDbConnection();
 
@@ -149,7 +149,7 @@ namespace Amazon1
   
 
                 param1 = com.Parameters.Add("@LowPrice", OleDb.OleDbType.VarChar, 10);
-                param1.Value = Sasine;
+                param1.Value = LowPrice;
 
                 param2 = com.Parameters.Add("@SKU", OleDb.OleDbType.VarChar, 50);
                 param2.Value = SKU;
@@ -169,7 +169,7 @@ namespace Amazon1
             }
         }
 
-        private void addLowPrice(string SKU, string Sasine)
+        private void addLowPrice(string SKU, string LowPrice)
         {
             OleDb.OleDbConnection connection1 = new OleDb.OleDbConnection();
 
@@ -199,7 +199,7 @@ namespace Amazon1
                 param1.Value = SKU;
 
                 param2 = com.Parameters.Add("@LowPrice", OleDb.OleDbType.VarChar, 10);
-                param2.Value = Sasine;
+                param2.Value = LowPrice;
 
                 com.ExecuteNonQuery();
                 MessageBox.Show("下限価格が追加されました");
@@ -216,7 +216,7 @@ namespace Amazon1
             }
         }
 
-        private void textBoxSasine_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBoxLowPrice_KeyPress(object sender, KeyPressEventArgs e)
         {
             //押されたキーが 0～9でない場合は、イベントをキャンセルする
             if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != 8)
