@@ -12,15 +12,15 @@ namespace Amazon1.Tests
         [Fact]
         public void InsertRecycle_AlreadyQueuedAsin_IsSilentAndQueuedOnce()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             var f = new Form1();
-            string shown = T.WithModalCloser(() =>
+            string shown = TestHelpers.WithModalCloser(() =>
             {
-                T.Call(f, "insertRecycle", "B00TEST001", "1", "MFN", "Book");
-                T.Call(f, "insertRecycle", "B00TEST001", "2", "MFN", "Book");
+                TestHelpers.Call(f, "insertRecycle", "B00TEST001", "1", "MFN", "Book");
+                TestHelpers.Call(f, "insertRecycle", "B00TEST001", "2", "MFN", "Book");
             });
             Assert.Equal("", shown);
-            DataTable queue = T.Rows("select * from Recycle");
+            DataTable queue = TestHelpers.Rows("select * from Recycle");
             Assert.Single(queue.Rows);
             Assert.Equal("1", queue.Rows[0]["condition"]);
         }
@@ -28,11 +28,11 @@ namespace Amazon1.Tests
         [Fact]
         public void SearchBatchSearch_Keyword_ShowsOnlyMatchingTitlesWithHeaders()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             var f = new Form1();
             f.Show();
-            object cn = T.Open();
-            string shown = T.WithModalCloser(() =>
+            object cn = TestHelpers.Open();
+            string shown = TestHelpers.WithModalCloser(() =>
             {
                 string[] titles = { "ハリー・ポッターと賢者の石", "銀河鉄道の夜", "ハリー・ポッターと秘密の部屋" };
                 for (int i = 0; i < titles.Length; i++)
@@ -40,12 +40,12 @@ namespace Amazon1.Tests
                     var s = new string[71];
                     s[0] = (i + 1).ToString(); s[1] = "B00TEST00" + i; s[2] = titles[i]; s[3] = "SKU" + i;
                     s[4] = "1500"; s[54] = "1"; s[65] = "1400"; s[66] = "";
-                    T.Call(f, "addBatchSearch", s, cn);
+                    TestHelpers.Call(f, "addBatchSearch", s, cn);
                 }
-                T.Call(f, "searchBatchSearch", cn, "ポッター");
+                TestHelpers.Call(f, "searchBatchSearch", cn, "ポッター");
             });
-            T.Call(cn, "Close");
-            var grid = (DataGridView)T.Get(f, "dataGridViewBatchSearch");
+            TestHelpers.Call(cn, "Close");
+            var grid = (DataGridView)TestHelpers.Get(f, "dataGridViewBatchSearch");
             var found = new List<string>();
             foreach (DataGridViewRow r in grid.Rows)
                 if (!r.IsNewRow) found.Add(r.Cells[2].Value.ToString());

@@ -13,7 +13,7 @@ namespace Amazon1.Tests
         public void GoButtonStopsAtExpiryCheckWithoutRegistryEntry()
         {
             // 期限チェックが無ければ 1 件の出品が照会・出力されるだけのデータを用意する
-            T.ResetDb();
+            TestHelpers.ResetDb();
             string dir = Path.Combine(Path.GetTempPath(), "mainwin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "reports"));
             File.WriteAllText(Path.Combine(dir, "catalog.txt"), "B000000001\t4900000000001\t本\t1500\tBook\thttp://img/1.jpg\t100\n");
@@ -38,20 +38,20 @@ namespace Amazon1.Tests
             using (var form = new Form1())
             try
             {
-                string shown = T.WithModalCloser(() => T.Call(form, "goButton_Click", form, EventArgs.Empty));
+                string shown = TestHelpers.WithModalCloser(() => TestHelpers.Call(form, "goButton_Click", form, EventArgs.Empty));
 
                 // mainSearch の catch のエラー表示 (見出しはフォームの Text): 入力ファイルを読んだ後、レジストリの読み取りで止まる
                 Assert.StartsWith(form.Text + "|", shown);
                 Assert.Contains("NullReferenceException", shown);
                 Assert.Equal("2", form.Controls["label2"].Text);
-                Assert.Equal(1, Convert.ToInt32(T.Rows("select count(*) from FBAZaiko").Rows[0][0]));
-                Assert.Equal(0, Convert.ToInt32(T.Rows("select count(*) from BatchSearch").Rows[0][0]));
+                Assert.Equal(1, Convert.ToInt32(TestHelpers.Rows("select count(*) from FBAZaiko").Rows[0][0]));
+                Assert.Equal(0, Convert.ToInt32(TestHelpers.Rows("select count(*) from BatchSearch").Rows[0][0]));
                 using (var r = new StreamReader(new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                     Assert.DoesNotContain("before", r.ReadToEnd());
                 var c = form.Controls;
                 Assert.True(c["goButton"].Enabled && c["settingButton"].Enabled && c["ButtonWriteFile"].Enabled && c["buttonSearch"].Enabled);
                 Assert.False(c["cancelButton"].Enabled);
-                Assert.False(((Timer)T.Get(form, "timer1")).Enabled);
+                Assert.False(((Timer)TestHelpers.Get(form, "timer1")).Enabled);
             }
             finally { Environment.CurrentDirectory = cwd; }
         }
@@ -61,15 +61,15 @@ namespace Amazon1.Tests
         {
             using (var form = new Form1())
             {
-                var timer = (Timer)T.Get(form, "timer1");
-                T.Call(form, "button2_Click", form, EventArgs.Empty);
+                var timer = (Timer)TestHelpers.Get(form, "timer1");
+                TestHelpers.Call(form, "button2_Click", form, EventArgs.Empty);
                 Assert.True(timer.Enabled);
-                T.Call(form, "button3_Click", form, EventArgs.Empty);
+                TestHelpers.Call(form, "button3_Click", form, EventArgs.Empty);
                 Assert.False(timer.Enabled);
-                Assert.True((bool)T.Get(form, "canceled"));
-                T.Call(form, "button2_Click", form, EventArgs.Empty);
+                Assert.True((bool)TestHelpers.Get(form, "canceled"));
+                TestHelpers.Call(form, "button2_Click", form, EventArgs.Empty);
                 Assert.True(timer.Enabled);
-                Assert.False((bool)T.Get(form, "canceled"));
+                Assert.False((bool)TestHelpers.Get(form, "canceled"));
                 timer.Stop();
             }
         }

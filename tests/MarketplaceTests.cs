@@ -23,7 +23,7 @@ namespace Amazon1.Tests
         [Fact]
         public void Form8_DownloadsListingReportToFileAndStockReportIntoFBAZaiko()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             string dir = DataFolder();
             Encoding sjis = Encoding.GetEncoding("Shift_JIS");
             var s = Properties.Settings.Default;
@@ -43,22 +43,22 @@ namespace Amazon1.Tests
                     var f = new Form8();
                     bool started = false;
                     // 待つ間も画面が描き直され、状態の表示が見える
-                    var status = (Label)T.Get(f, "label_Syosai");
+                    var status = (Label)TestHelpers.Get(f, "label_Syosai");
                     status.Paint += (o, e) => seen += status.Text + "|";
-                    shown = T.WithModalCloser(() => f.ShowDialog(), d =>
+                    shown = TestHelpers.WithModalCloser(() => f.ShowDialog(), d =>
                     {
                         if (d != f) return false;
                         if (!started) d.BeginInvoke(new Action(() =>
                         {
-                            ((CheckBox)T.Get(f, "checkBox_syosai")).Checked = true;
-                            ((CheckBox)T.Get(f, "checkBox_FBAZaiko")).Checked = true;
-                            ((Button)T.Get(f, "buttonOK")).PerformClick();
+                            ((CheckBox)TestHelpers.Get(f, "checkBox_syosai")).Checked = true;
+                            ((CheckBox)TestHelpers.Get(f, "checkBox_FBAZaiko")).Checked = true;
+                            ((Button)TestHelpers.Get(f, "buttonOK")).PerformClick();
                         }));
                         started = true;
                         return true;
                     });
-                    Assert.Equal("コンプリート", ((Label)T.Get(f, "label_Syosai")).Text);
-                    Assert.Equal("コンプリート", ((Label)T.Get(f, "label_FBAZaiko")).Text);
+                    Assert.Equal("コンプリート", ((Label)TestHelpers.Get(f, "label_Syosai")).Text);
+                    Assert.Equal("コンプリート", ((Label)TestHelpers.Get(f, "label_FBAZaiko")).Text);
                     Assert.Contains("作成中", seen);
                 }
                 finally { Environment.CurrentDirectory = cwd; }
@@ -72,20 +72,20 @@ namespace Amazon1.Tests
                 + "SKU-D\tX004\tB000000004\tNewItem\tSELLABLE\t5\r\n");
 
             // 数量が数字でない行は入らない
-            DataTable stock = T.Rows("select sku, asin, quantity from FBAZaiko order by sku");
+            DataTable stock = TestHelpers.Rows("select sku, asin, quantity from FBAZaiko order by sku");
             Assert.Equal(3, stock.Rows.Count);
             Assert.Equal("SKU-A|B000000001|3", string.Join("|", stock.Rows[0].ItemArray));
             Assert.Equal("SKU-C|B000000003|0", string.Join("|", stock.Rows[1].ItemArray));
 
             // 二度目のレポートが短くても、前のファイルの残りは残らない
             Assert.Equal("", download("item-name\tlisting-id\tseller-sku\tprice\r\n", "SKU-E\tX005\tB000000005\tNewItem\tSELLABLE\t1\r\n"));
-            Assert.Equal("SKU-E|B000000005|1", string.Join("\n", T.Rows("select sku, asin, quantity from FBAZaiko").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
+            Assert.Equal("SKU-E|B000000005|1", string.Join("\n", TestHelpers.Rows("select sku, asin, quantity from FBAZaiko").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }
 
         [Fact]
         public void ProductAPI_BatchWithAnItemWithoutOffers_KeepsOtherItemsOffers()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             string dir = DataFolder();
             File.WriteAllText(Path.Combine(dir, "catalog.txt"),
                 "B000000001\t4900000000001\t銀河鉄道の夜\t1500\tBook\thttp://img/1.jpg\t1200\n"
@@ -112,9 +112,9 @@ namespace Amazon1.Tests
             string[,] kekka = null, ar = null;
             var lines = new string[10, 16];
             for (int i = 0; i < rows.Length; i++) lines[i, 10] = "DEFAULT";
-            string shown = T.WithModalCloser(() =>
+            string shown = TestHelpers.WithModalCloser(() =>
             {
-                kekka = (string[,])T.Call(f, "productAPI", (object)input);
+                kekka = (string[,])TestHelpers.Call(f, "productAPI", (object)input);
                 ar = PriceCheckTests.DisplayResponse(f, kekka, input, lines);
             });
 

@@ -21,15 +21,15 @@ namespace Amazon1.Tests
 
         // ---------- 補助 ----------
 
-        static void S(string name, string v) { typeof(Settings).GetProperty(name).SetValue(Settings.Default, v); }
+        static void Setting(string name, string v) { typeof(Settings).GetProperty(name).SetValue(Settings.Default, v); }
 
         /// <summary>テストが拠る設定をすべて既知の値に</summary>
         static void BaseSettings(string syutoku = "")
         {
             foreach (var p in typeof(Settings).GetProperties())
             {
-                if (System.Text.RegularExpressions.Regex.IsMatch(p.Name, "^checkBox(New|Uho|Uhi|Uryo|Uka|Cho|Chi|Cryo|Cka)_")) S(p.Name, "1");
-                else if (p.Name.StartsWith("FBA") && p.Name != "FBAZaikoDown") S(p.Name, "0");
+                if (System.Text.RegularExpressions.Regex.IsMatch(p.Name, "^checkBox(New|Uho|Uhi|Uryo|Uka|Cho|Chi|Cryo|Cka)_")) Setting(p.Name, "1");
+                else if (p.Name.StartsWith("FBA") && p.Name != "FBAZaikoDown") Setting(p.Name, "0");
             }
             foreach (var kv in new[] { "Minus=1", "Sa1=50", "Sa2=50", "checkBoxPercent=0", "AmaHigher=0", "textBoxKagen=", "textBoxKagenFBA=",
                 "textBoxOresama=1", "textBoxBookShipping=0", "textBoxMusicShipping=0", "textBoxDVDShipping=0", "textBoxAmaDiscount=0",
@@ -37,7 +37,7 @@ namespace Amazon1.Tests
                 "AWSAccessKeyID=key", "HimituKey=secret", "SyupinnsyaID=SELLER1", "MarketPlaceID=A1VC38T7YXB528", "Syutoku=" + syutoku })
             {
                 int k = kv.IndexOf('=');
-                S(kv.Substring(0, k), kv.Substring(k + 1));
+                Setting(kv.Substring(0, k), kv.Substring(k + 1));
             }
         }
 
@@ -45,9 +45,9 @@ namespace Amazon1.Tests
         static Form1 NewForm()
         {
             var f = new Form1();
-            T.Set(f, "hanteiSa1", Settings.Default.Sa1);
-            T.Set(f, "hanteiSa2", Settings.Default.Sa2);
-            T.Set(f, "minus", Settings.Default.Minus);
+            TestHelpers.Set(f, "hanteiSa1", Settings.Default.Sa1);
+            TestHelpers.Set(f, "hanteiSa2", Settings.Default.Sa2);
+            TestHelpers.Set(f, "minus", Settings.Default.Minus);
             return f;
         }
 
@@ -59,11 +59,11 @@ namespace Amazon1.Tests
             {
                 if (q.Trim().StartsWith("select"))
                 {
-                    foreach (DataRow r in T.Rows(q).Rows) sb.Append(string.Join("|", r.ItemArray)).Append('\n');
+                    foreach (DataRow r in TestHelpers.Rows(q).Rows) sb.Append(string.Join("|", r.ItemArray)).Append('\n');
                 }
                 else
                 {
-                    T.Exec(q);
+                    TestHelpers.Exec(q);
                 }
             }
             return sb.ToString().Trim();
@@ -78,10 +78,10 @@ namespace Amazon1.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        /// <summary>出品ページを返す 127.0.0.1 の HTTP サーバ (DESIGN.md 5 の書式)。キーは "ASIN?condition"</summary>
+        /// <summary>出品ページを返す 127.0.0.1 の HTTP サーバ (getFromWebSiteHap が読む書式)。キーは "ASIN?condition"</summary>
         sealed class PageServer : IDisposable
         {
-            readonly HttpListener l = new HttpListener();
+            readonly HttpListener listener = new HttpListener();
             public readonly string Url;
             public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
             public PageServer()
@@ -90,15 +90,15 @@ namespace Amazon1.Tests
                 t.Start();
                 Url = "http://127.0.0.1:" + ((IPEndPoint)t.LocalEndpoint).Port + "/";
                 t.Stop();
-                l.Prefixes.Add(Url);
-                l.Start();
+                listener.Prefixes.Add(Url);
+                listener.Start();
                 new Thread(() =>
                 {
                     try
                     {
                         while (true)
                         {
-                            var c = l.GetContext();
+                            var c = listener.GetContext();
                             string body;
                             Pages.TryGetValue(c.Request.Url.AbsolutePath.Trim('/') + "?" + c.Request.QueryString["condition"], out body);
                             var b = Encoding.UTF8.GetBytes("<html><body><div id=\"olpOfferList\">" + body + "</div></body></html>");
@@ -124,10 +124,10 @@ namespace Amazon1.Tests
                 }
                 return sb.ToString();
             }
-            public void Dispose() { l.Close(); }
+            public void Dispose() { listener.Close(); }
         }
 
-        // ---------- 1. 価格チェック: 1 バッチを端から端まで ----------
+        // ---------- 価格チェック: 1 バッチを端から端まで ----------
 
         // 出品ファイルの行: SKU, 商品コード, 出品価格, コンディション, チャネル / カタログ: ASIN, JAN, 定価, 商品グループ
         // 出品 (Used): ASIN, サブコンディション, 価格, 送料, チャネル, 出品者名
@@ -166,11 +166,11 @@ namespace Amazon1.Tests
         /// <summary>mainSearch が期限チェックの後で呼ぶものを同じ順に (出品行の読み込みは mainSearch と同じに組む)</summary>
         static void RunBatch(Form1 f, string listing, string output)
         {
-            T.Set(f, "filename", listing);
-            T.Set(f, "outfilename", output);
+            TestHelpers.Set(f, "filename", listing);
+            TestHelpers.Set(f, "outfilename", output);
             Settings.Default.OutFileName = output;
-            var con = T.Open();
-            T.Call(f, "deleteBatchSearch", con);
+            var con = TestHelpers.Open();
+            TestHelpers.Call(f, "deleteBatchSearch", con);
             File.WriteAllText(output, "");
             var sw = new StreamWriter(new FileStream(output, FileMode.Open, FileAccess.Write, FileShare.ReadWrite), Sjis);
             sw.WriteLine(Settings.Default.radioButtonOutPut == "1" ? "sku\tprice\tquantity" : "見出し");
@@ -182,14 +182,14 @@ namespace Amazon1.Tests
                 var d = line.Split('\t');
                 if (d[11].Length == 13)
                 {
-                    if (d[11].Substring(0, 3) == "978") d[11] = (string)T.Call(f, "ISBNcodeHenkan", d[11]);
+                    if (d[11].Substring(0, 3) == "978") d[11] = (string)TestHelpers.Call(f, "ISBNcodeHenkan", d[11]);
                     else
                     {
-                        string wkAsin = (string)T.Call(f, "checkJanASIN", d[11]);
-                        d[11] = wkAsin == "" ? (string)T.Call(f, "ListMatchingProducts", d[11]) : wkAsin;
+                        string wkAsin = (string)TestHelpers.Call(f, "checkJanASIN", d[11]);
+                        d[11] = wkAsin == "" ? (string)TestHelpers.Call(f, "ListMatchingProducts", d[11]) : wkAsin;
                     }
                 }
-                bool flg = !(d[13] == "AMAZON_JP" && Settings.Default.checkBoxZaikoAri == "1") || (bool)T.Call(f, "checkFBAZaikoSu", d[11]);
+                bool flg = !(d[13] == "AMAZON_JP" && Settings.Default.checkBoxZaikoAri == "1") || (bool)TestHelpers.Call(f, "checkFBAZaikoSu", d[11]);
                 if (d[4] != "0" && flg && d[11] != null)
                 {
                     kensakuList[cnt, 0] = d[11]; kensakuList[cnt, 1] = d[2]; kensakuList[cnt, 2] = d[8];
@@ -198,25 +198,25 @@ namespace Amazon1.Tests
                     cnt++;
                 }
             }
-            var wkKakaku = (string[,])T.Call(f, "productAPI", kensakuList);
+            var wkKakaku = (string[,])TestHelpers.Call(f, "productAPI", kensakuList);
             var kekkaTxt = DisplayResponse(f, wkKakaku, kensakuList, kekka);
             for (int i = 0; i < cnt; i++)
                 if (kekka[i, 4] != "0")
-                    T.Call(f, "DisplayAndWrite", (string[])T.Call(f, "MakeSetString", i, kekka, kekkaTxt, T.Get(f, "syohinList")), sw, con);
-            T.Call(f, "selectRecycle");
-            T.Call(f, "deleteRecycle");
+                    TestHelpers.Call(f, "DisplayAndWrite", (string[])TestHelpers.Call(f, "MakeSetString", i, kekka, kekkaTxt, TestHelpers.Get(f, "syohinList")), sw, con);
+            TestHelpers.Call(f, "selectRecycle");
+            TestHelpers.Call(f, "deleteRecycle");
             sw.Close();
-            T.Call(f, "searchBatchSearch", con, "");
-            T.Set(f, "CNT_BatchRenban", 1);
-            if (Settings.Default.checkBoxAutoUp == "1" && (bool)T.Call(f, "ReportPreCheck") && Settings.Default.radioButtonOutPut == "1")
-                T.Call(f, "SubmitFeed", "_POST_FLAT_FILE_PRICEANDQUANTITYONLY_UPDATE_DATA_");
+            TestHelpers.Call(f, "searchBatchSearch", con, "");
+            TestHelpers.Set(f, "CNT_BatchRenban", 1);
+            if (Settings.Default.checkBoxAutoUp == "1" && (bool)TestHelpers.Call(f, "ReportPreCheck") && Settings.Default.radioButtonOutPut == "1")
+                TestHelpers.Call(f, "SubmitFeed", "_POST_FLAT_FILE_PRICEANDQUANTITYONLY_UPDATE_DATA_");
             con.GetType().GetMethod("Close").Invoke(con, null);
         }
 
         [Fact]
         public void PriceCheckBehindTheExpiryCheck()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             string dir = Path.Combine(Path.GetTempPath(), "pricecheck" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "feeds"));
             using (var server = new PageServer())
@@ -225,8 +225,8 @@ namespace Amazon1.Tests
                 {
                     Environment.SetEnvironmentVariable("MWS_STANDIN_DATA", dir);
                     BaseSettings(server.Url);
-                    S("textBoxKagen", "300"); S("FBAHosei1", "100"); S("FBAHosei2", "200"); S("FBAHoseiMusic1", "120");
-                    S("checkBoxUho_Uka", "0"); S("checkBoxZaikoAri", "1");
+                    Setting("textBoxKagen", "300"); Setting("FBAHosei1", "100"); Setting("FBAHosei2", "200"); Setting("FBAHoseiMusic1", "120");
+                    Setting("checkBoxUho_Uka", "0"); Setting("checkBoxZaikoAri", "1");
                     Sql("insert into SKU values('S2','777'); insert into LowPrice values('S3','1500'); insert into Merchant values('Bad Shop');"
                         + "insert into FBAZaiko values('S6','B000000006',3); insert into FBAZaiko values('S8','B000000008',0)");
                     File.WriteAllLines(Path.Combine(dir, "catalog.txt"), Catalog.Select(c => c.Split('\t')).Select(c =>
@@ -247,10 +247,10 @@ namespace Amazon1.Tests
                     foreach (var run in new[] { "0 0 0", "1 1 1", "2 0 0" })
                     {
                         var r = run.Split(' ');
-                        S("radioButtonOutPut", r[0]); S("checkBoxSabunOutPut", r[1]); S("checkBoxAutoUp", r[2]);
+                        Setting("radioButtonOutPut", r[0]); Setting("checkBoxSabunOutPut", r[1]); Setting("checkBoxAutoUp", r[2]);
                         if (r[0] == "1") // 2 回目からは JanASIN の控えだけが JAN を ASIN にできる
                             File.WriteAllLines(Path.Combine(dir, "catalog.txt"), File.ReadAllLines(Path.Combine(dir, "catalog.txt")).Select(c => c.Replace("4901234567894", "")));
-                        Assert.Equal("", T.WithModalCloser(() => RunBatch(f, listing, output)));
+                        Assert.Equal("", TestHelpers.WithModalCloser(() => RunBatch(f, listing, output)));
 
                         var lines = File.ReadAllLines(output, Sjis).Skip(1).Select(l => l.Split('\t')).ToList();
                         var want = Expected.Where(e => r[1] == "0" || e.Value[0] != e.Value[1]).ToList();
@@ -263,7 +263,7 @@ namespace Amazon1.Tests
                             else Assert.Equal(new[] { e.Value[0], e.Value[1], (int.Parse(e.Value[0]) - int.Parse(e.Value[1])).ToString(), e.Value[2] }, new[] { l[4], l[6], l[7], l[9] });
                         }
                         // BatchSearch (結果の表): 差分出力でも全行
-                        var grid = (DataTable)((DataGridView)T.Get(f, "dataGridViewBatchSearch")).DataSource;
+                        var grid = (DataTable)((DataGridView)TestHelpers.Get(f, "dataGridViewBatchSearch")).DataSource;
                         Assert.Equal(Expected.Count, grid.Rows.Count);
                         foreach (var e in Expected)
                         {
@@ -274,7 +274,7 @@ namespace Amazon1.Tests
                         Assert.Equal("4003101014", grid.Select("SKU = 'S9'")[0]["productId"].ToString());
                         var s11 = grid.Select("SKU = 'S11'")[0];
                         Assert.Equal("2500 ユー良 A2SELLERX Page Shop |2700 ユー非 A3SELLERY Fba Shop ○|2900 ユー良 A4SELLERZ Fba Two ○",
-                            string.Join("|", Enumerable.Range(1, 3).Select(n => string.Join(" ", row4(s11, n)))));
+                            string.Join("|", Enumerable.Range(1, 3).Select(n => string.Join(" ", OfferCells(s11, n)))));
                         Assert.Equal("", Sql("select * from Recycle"));
                         if (r[2] == "1")
                         {
@@ -293,12 +293,12 @@ namespace Amazon1.Tests
             }
         }
 
-        static object[] row4(DataRow r, int n)
+        static object[] OfferCells(DataRow r, int n)
         {
             return new object[] { r["price" + n], r["condition" + n], r["merchantId" + n], r["merchantName" + n], r["FBAKbn" + n] };
         }
 
-        // ---------- 2. 規則 ----------
+        // ---------- 規則 ----------
 
         /// <summary>
         /// MakeSetString を 1 商品で呼ぶ。offers は "価格 状態 送料 出品者 [FBA]" (DisplayResponse の 57 列の形で渡す)
@@ -317,7 +317,7 @@ namespace Amazon1.Tests
             }
             ar[0, 20] = used; ar[0, 21] = "0"; ar[0, 22] = "2000"; ar[0, 24] = "100"; ar[0, 55] = "0"; ar[0, 56] = group;
             string[] r = null;
-            Assert.Equal("", T.WithModalCloser(() => r = (string[])T.Call(f, "MakeSetString", 0, kekka, ar, T.Get(f, "syohinList"))));
+            Assert.Equal("", TestHelpers.WithModalCloser(() => r = (string[])TestHelpers.Call(f, "MakeSetString", 0, kekka, ar, TestHelpers.Get(f, "syohinList"))));
             return r;
         }
 
@@ -340,9 +340,9 @@ namespace Amazon1.Tests
         [InlineData("1200", "800", "4000", "90俺様", "0", "1")]   // 中古 1・新品 0: 定価 2000 × textBoxOresama 2
         public void ReasonCodes(string cost, string prices, string price, string code, string percent, string used)
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             BaseSettings();
-            S("checkBoxPercent", percent); S("textBoxOresama", "2");
+            Setting("checkBoxPercent", percent); Setting("textBoxOresama", "2");
             var r = Make(NewForm(), cost, "DEFAULT", "2", "Book", used, Offers(prices));
             Assert.Equal(new[] { price, code }, new[] { r[65], r[66] });
         }
@@ -357,8 +357,8 @@ namespace Amazon1.Tests
         public void ChkDelConditionGrid(string mine, string theirs, string setting, string value, bool dropped)
         {
             BaseSettings();
-            S(setting, value);
-            Assert.Equal(dropped, (bool)T.Call(new Form1(), "chkDel", mine, theirs));
+            Setting(setting, value);
+            Assert.Equal(dropped, (bool)TestHelpers.Call(new Form1(), "chkDel", mine, theirs));
         }
 
         [Theory]
@@ -366,7 +366,7 @@ namespace Amazon1.Tests
         [InlineData("B", 1, "1049", "09")]    // 途中の無視: その後の出品も残り 900,1050 (送料込み),1100
         public void BlockedSeller(string seller, int slot, string price, string code)
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             BaseSettings();
             Sql("insert into Merchant values('" + seller + "')");
             var r = Make(NewForm(), "1000", "DEFAULT", "2", "Book", "5", "700 ユー非 350 A", "800 ユー非 0 B", "900 ユー非 0 C", "1100 ユー非 0 D");
@@ -377,7 +377,7 @@ namespace Amazon1.Tests
         [Fact]
         public void PlatformOffer_CompetitorsAboveItsPriceAreLeftOut()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             BaseSettings();
             // 出品者 AN1VRQENFRJN5 の 900 より高い 1200, 1300 は順位に入らない: 800,900(,900) → "09"
             var r = Make(NewForm(), "1000", "DEFAULT", "2", "Book", "5", "800 ユー非 0 P0", "900 ユー非 0 AN1VRQENFRJN5", "1200 ユー非 0 P2", "1300 ユー非 0 P3");
@@ -387,9 +387,9 @@ namespace Amazon1.Tests
         [Fact]
         public void FixedPriceOverridesRankingAndFloor()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             BaseSettings();
-            S("textBoxKagen", "5000");
+            Setting("textBoxKagen", "5000");
             Sql("insert into SKU values('T1','777')");
             var r = Make(NewForm(), "1200", "DEFAULT", "2", "Book", "5", Offers("800,820,1000"));
             Assert.Equal(new[] { "777", "指値" }, new[] { r[65], r[66] });
@@ -404,9 +404,9 @@ namespace Amazon1.Tests
         [InlineData("DEFAULT", "1500", "", null, "300", "1200")]    // 下限の後で本の送料を引く
         public void Floor(string channel, string kagen, string kagenFBA, string lowPrice, string bookShipping, string price)
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             BaseSettings();
-            S("textBoxKagen", kagen); S("textBoxKagenFBA", kagenFBA); S("textBoxBookShipping", bookShipping);
+            Setting("textBoxKagen", kagen); Setting("textBoxKagenFBA", kagenFBA); Setting("textBoxBookShipping", bookShipping);
             if (lowPrice != null) Sql("insert into LowPrice values('T1','" + lowPrice + "')");
             var r = Make(NewForm(), "1200", channel, "2", "Book", "5", Offers("800,820,1000"));
             Assert.Equal(new[] { price, "10" }, new[] { r[65], r[66] });
@@ -418,7 +418,7 @@ namespace Amazon1.Tests
         [InlineData("9784003101032", "4003101030")]  // 検査数字 11 → 0
         public void IsbnConversion(string jan, string asin)
         {
-            Assert.Equal(asin, (string)T.Call(new Form1(), "ISBNcodeHenkan", jan));
+            Assert.Equal(asin, (string)TestHelpers.Call(new Form1(), "ISBNcodeHenkan", jan));
         }
 
         [Theory]   // FBA でない出品には FBA の出品に *1 の補正、FBA 出品には FBA でない出品に *2 の補正
@@ -426,19 +426,19 @@ namespace Amazon1.Tests
         [InlineData("AMAZON_JP", "DVD", "11", "new", "1070|新品||1100|新品|○|1270|新品|")]
         public void RecycleSurcharge(string fulfillment, string group, string cond, string page, string expected)
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             using (var server = new PageServer())
             {
                 BaseSettings(server.Url);
-                S("FBAHosei1", "100"); S("FBAHosei2", "200"); S("FBAHoseiDVD1", "30"); S("FBAHoseiDVD2", "70");
+                Setting("FBAHosei1", "100"); Setting("FBAHosei2", "200"); Setting("FBAHoseiDVD1", "30"); Setting("FBAHoseiDVD2", "70");
                 string c = page == "new" ? "New" : "Used-VeryGood";
                 server.Pages["B0000000R1?" + page] = PageServer.Offers("1000 " + c + " A1 One", "1100 " + c + " A2 Two FBA", "1200 " + c + " A3 Three" + (fulfillment == "DEFAULT" ? " FBA" : ""));
                 Sql("insert into BatchSearch (tuban, productId, SKU) values('00001','B0000000R1','R1')");
                 var f = NewForm();
-                Assert.Equal("", T.WithModalCloser(() =>
+                Assert.Equal("", TestHelpers.WithModalCloser(() =>
                 {
-                    T.Call(f, "insertRecycle", "B0000000R1", cond, fulfillment, group);
-                    T.Call(f, "selectRecycle");
+                    TestHelpers.Call(f, "insertRecycle", "B0000000R1", cond, fulfillment, group);
+                    TestHelpers.Call(f, "selectRecycle");
                 }));
                 Assert.Equal(expected, Sql("select price1,condition1,FBAKbn1,price2,condition2,FBAKbn2,price3,condition3,FBAKbn3 from BatchSearch"));
             }

@@ -15,8 +15,8 @@ namespace Amazon1.Tests
         /// <summary>uremasse.mdb に SQL を実行する。select なら 1 列目を改行でつないで返す</summary>
         static string Sql(string sql)
         {
-            if (!sql.StartsWith("select")) { T.Exec(sql); return ""; }
-            return string.Join("\n", T.Rows(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            if (!sql.StartsWith("select")) { TestHelpers.Exec(sql); return ""; }
+            return string.Join("\n", TestHelpers.Rows(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         // BatchSearch の数値の列 (価格・定価・件数)
@@ -37,18 +37,18 @@ namespace Amazon1.Tests
         {
             var f = new Form1();
             f.Show();
-            T.Call(f, "buttonSearch_Click", f, EventArgs.Empty);
+            TestHelpers.Call(f, "buttonSearch_Click", f, EventArgs.Empty);
             return f;
         }
 
-        static DataGridView Grid(Form1 f) => (DataGridView)T.Get(f, "dataGridViewBatchSearch");
+        static DataGridView Grid(Form1 f) => (DataGridView)TestHelpers.Get(f, "dataGridViewBatchSearch");
 
         /// <summary>handler で開くダイアログの textBox に値を入れて OK を押す。開いたときの textBox の値を返す</summary>
         static string Dialog(Form1 f, string handler, string box, string value)
         {
             string loaded = null;
             bool clicked = false;
-            T.WithModalCloser(() => T.Call(f, handler, f, EventArgs.Empty), d =>
+            TestHelpers.WithModalCloser(() => TestHelpers.Call(f, handler, f, EventArgs.Empty), d =>
             {
                 if (d.Controls[box] == null) return false;
                 // Load の後で動くよう BeginInvoke で入力して OK を押す
@@ -77,7 +77,7 @@ namespace Amazon1.Tests
             {
                 object shownObject = null;
                 bool clicked = false;
-                Func<string, string, string> open = (value, button) => T.WithModalCloser(() => T.Call(f, "kagenbutton_Click", f, EventArgs.Empty), d =>
+                Func<string, string, string> open = (value, button) => TestHelpers.WithModalCloser(() => TestHelpers.Call(f, "kagenbutton_Click", f, EventArgs.Empty), d =>
                 {
                     if (!(d is Form4) || clicked) return d is Form4;
                     clicked = true;
@@ -107,19 +107,19 @@ namespace Amazon1.Tests
         [InlineData("button_Low_Click", "button_DelLow_Click", "textBoxLowPrice", "select LowPrice from LowPrice")]
         public void PricePerSku_AddUpdateDelete(string open, string delete, string box, string select)
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             Insert(Row("00001", "本A", "SKU-A", 1500, 1400));
             Insert(Row("00002", "本B", "SKU-B", 1500, 1400));
             using (var f = ShowMain())
             {
-                T.Set(f, "IDX_SelectCell", 1);
+                TestHelpers.Set(f, "IDX_SelectCell", 1);
                 Assert.Equal("", Dialog(f, open, box, "1200"));
                 Assert.Equal("1200", Sql(select + " where SKU = 'SKU-B'"));
                 Assert.Equal("1200", Dialog(f, open, box, "1300"));
                 Assert.Equal("1300", Sql(select));
                 Assert.Equal(2, Grid(f).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
-                T.WithModalCloser(() => T.Call(f, delete, f, EventArgs.Empty));
+                TestHelpers.WithModalCloser(() => TestHelpers.Call(f, delete, f, EventArgs.Empty));
                 Assert.Equal("", Sql(select));
             }
         }
@@ -127,14 +127,14 @@ namespace Amazon1.Tests
         [Fact]
         public void SearchButton_ShowsOnlyTitlesWithKeyword()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             Insert(Row("00001", "りんごの本", "S1", 1000, 900));
             Insert(Row("00002", "みかんの本", "S2", 1000, 900));
             Insert(Row("00003", "青りんご図鑑", "S3", 1000, 900));
             using (var f = ShowMain())
             {
                 f.Controls.Find("textBoxSearch", true)[0].Text = "りんご";
-                T.Call(f, "buttonSearch_Click", f, EventArgs.Empty);
+                TestHelpers.Call(f, "buttonSearch_Click", f, EventArgs.Empty);
                 var titles = Grid(f).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value.ToString());
                 Assert.Equal(new[] { "りんごの本", "青りんご図鑑" }, titles);
             }
@@ -143,11 +143,11 @@ namespace Amazon1.Tests
         [Fact]
         public void MerchantButtons_AddAndRemoveSelectedSellerWithoutIgnoreMark()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             using (var empty = ShowMain())   // 行のない表の見出しのクリック・ダブルクリックは何もしない
             {
-                T.Call(empty, "dataGridViewBatchSearch_CellClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
-                T.Call(empty, "dataGridViewBatchSearch_CellDoubleClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
+                TestHelpers.Call(empty, "dataGridViewBatchSearch_CellClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
+                TestHelpers.Call(empty, "dataGridViewBatchSearch_CellDoubleClick", Grid(empty), new DataGridViewCellEventArgs(3, -1));
             }
             var v = Row("00001", "本", "S1", 1000, 900);
             v[40] = "【無視】Book Shop";
@@ -156,14 +156,14 @@ namespace Amazon1.Tests
             {
                 var grid = Grid(f);
                 grid.CurrentCell = grid[40, 0];
-                T.Call(f, "dataGridViewBatchSearch_CellClick", grid, new DataGridViewCellEventArgs(40, 0));
+                TestHelpers.Call(f, "dataGridViewBatchSearch_CellClick", grid, new DataGridViewCellEventArgs(40, 0));
                 Assert.True(f.Controls.Find("button_Merchant", true)[0].Enabled);
 
-                T.WithModalCloser(() => T.Call(f, "button_Merchant_Click", f, EventArgs.Empty));
+                TestHelpers.WithModalCloser(() => TestHelpers.Call(f, "button_Merchant_Click", f, EventArgs.Empty));
                 Assert.Equal("Book Shop", Sql("select Merchant from Merchant"));
-                Assert.True((bool)T.Call(f, "selectMerchant", "Book Shop"));
+                Assert.True((bool)TestHelpers.Call(f, "selectMerchant", "Book Shop"));
 
-                T.WithModalCloser(() => T.Call(f, "button_DelMerchant_Click", f, EventArgs.Empty));
+                TestHelpers.WithModalCloser(() => TestHelpers.Call(f, "button_DelMerchant_Click", f, EventArgs.Empty));
                 Assert.Equal("", Sql("select Merchant from Merchant"));
             }
         }
@@ -187,7 +187,7 @@ namespace Amazon1.Tests
             int rows = 0;
             bool opened = false, started = false;
             using (var main = new Form1())
-                T.WithModalCloser(() => T.Call(main, "maketextButton_Click", main, EventArgs.Empty), d =>
+                TestHelpers.WithModalCloser(() => TestHelpers.Call(main, "maketextButton_Click", main, EventArgs.Empty), d =>
                 {
                     if (d.GetType().Name == "DialogForm")
                     {
@@ -206,7 +206,7 @@ namespace Amazon1.Tests
                         var item = list.Items.Cast<ListViewItem>().First(i => i.SubItems[3].Text == "佐藤様");
                         item.SubItems[0].Text = "TRACK-1";
                         item.Checked = true;
-                        ((OpenFileDialog)T.Get(d, "openFileDialog3")).FileName = template;
+                        ((OpenFileDialog)TestHelpers.Get(d, "openFileDialog3")).FileName = template;
                         ((Button)d.Controls["readButton3"]).PerformClick();
                         ((Button)d.Controls["mailbin2Button"]).PerformClick();
                         mail = d.Controls["mailText"].Text;
@@ -252,7 +252,7 @@ namespace Amazon1.Tests
         [Fact]
         public void Form7_WritesEachLayout_DifferentialOnAndOff()
         {
-            T.ResetDb();
+            TestHelpers.ResetDb();
             string[] same = Row("00001", "同じ", "S1", 1000, 1000), diff = Row("00002", "違う", "S2", 1200, 1100);
             Insert(same); Insert(diff);
             string output = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -270,10 +270,10 @@ namespace Amazon1.Tests
                 foreach (bool sabun in new[] { false, true })
                     using (var f = new Form7())
                     {
-                        ((RadioButton)T.Get(f, l.Item1)).Checked = true;
-                        ((CheckBox)T.Get(f, "checkBoxSabunOutput")).Checked = sabun;
-                        T.WithModalCloser(() => T.Call(f, "buttonOK_Click", f, EventArgs.Empty));
-                        Assert.Equal(0, T.OpenFiles("uremasse.mdb")); // 出力の後は接続が閉じている
+                        ((RadioButton)TestHelpers.Get(f, l.Item1)).Checked = true;
+                        ((CheckBox)TestHelpers.Get(f, "checkBoxSabunOutput")).Checked = sabun;
+                        TestHelpers.WithModalCloser(() => TestHelpers.Call(f, "buttonOK_Click", f, EventArgs.Empty));
+                        Assert.Equal(0, TestHelpers.OpenFiles("uremasse.mdb")); // 出力の後は接続が閉じている
                         string[] text = File.ReadAllLines(output, Encoding.GetEncoding("Shift_JIS"));
                         Assert.StartsWith(l.Item3, text[0]);
                         var expected = (sabun ? new[] { diff } : new[] { same, diff }).Select(l.Item2);

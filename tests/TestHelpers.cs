@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace Amazon1.Tests
 {
     /// <summary>テストの補助: 非公開メンバーの呼び出しとメッセージボックスの自動クローズ。</summary>
-    static class T
+    static class TestHelpers
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
