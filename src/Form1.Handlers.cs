@@ -524,8 +524,8 @@ namespace Amazon1 {
                 // VarChar sizes cap the values at 10 and 5 characters.
                 OleDbParameter ole1 = com.Parameters.Add("@teianPrice", OleDbType.VarChar, 10);
                 ole1.Value = teianPrice;
-                OleDbParameter ole5 = com.Parameters.Add("@tuban", OleDbType.VarChar, 5);
-                ole5.Value = tuban;
+                OleDbParameter ole2 = com.Parameters.Add("@tuban", OleDbType.VarChar, 5);
+                ole2.Value = tuban;
 
                 com.ExecuteNonQuery();
 
